@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class DWButtonRight : MonoBehaviour {
+	public GameObject DW;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void OnMouseEnter(){
+	}
+	
+	void OnMouseExit(){
+	}
+	
+	void OnMouseDown(){
+		DW.SendMessage ("ButtonClicked", 2);
+	}
+	
+	void OnMouseUpAsButton(){
+		
+	}
+}

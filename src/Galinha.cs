@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class Galinha : MonoBehaviour {
+	public float speed;
+	public bool direction;
+	private Animator animator;
+	private float interval;
+
+	
+	// Use this for initialization
+	void Start () {
+		animator = gameObject.transform.GetComponent<Animator>();
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if(direction){
+			transform.Translate(Vector2.up * speed *Time.deltaTime);
+		}else{
+			transform.Translate(Vector2.up * -speed *Time.deltaTime);
+		}
+		FlyDirection();
+		
+	}
+	
+	void FlyDirection(){
+		interval += Time.deltaTime;
+		if (interval >= 0.5) {
+			if (direction) {
+				direction = false;
+			} else {
+				direction = true;
+			}
+			interval = 0;
+		}
+		
+	}
+	void OnTriggerEnter2D(Collider2D colisor){
+		if(colisor.gameObject.tag == "Player"){
+			animator.SetBool ("GalinhaTaked", true);
+			gameObject.audio.Play ();
+			Destroy(gameObject, 0.5f);
+		}
+
+	}
+}

@@ -1,0 +1,72 @@
+using UnityEngine;
+
+public class Siri : MonoBehaviour {
+	
+	public float speed;					//velocidade da siri
+	public bool direction;				//direção que ela se movimenta
+
+	private Animator animator;			//animação da siri
+	
+	// Use this for initialization
+	void Start () {
+		animator = gameObject.transform.GetComponent<Animator>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(direction){ //true = direita //false = esquerda
+			transform.eulerAngles = new Vector2(0, 0);
+		}else{
+			transform.eulerAngles = new Vector2(0, 180);
+		}
+		
+		transform.Translate(Vector2.right * speed * Time.deltaTime);
+	}
+	
+	void OnCollisionExit2D( Collision2D colisor){
+		
+	}
+	
+	void OnCollisionEnter2D( Collision2D colisor) {
+		if(colisor.gameObject.tag == "Player"){
+			if(direction){
+				direction = false;
+			}else{
+				direction = true;
+			}
+		}
+		if(colisor.gameObject.tag == "Cogumelo"){
+			if(direction){
+				direction = false;
+			}else{
+				direction = true;
+			}
+		}
+		if(colisor.gameObject.tag == "Enemy" || colisor.gameObject.tag == "EnemySpike"){
+			if(direction){
+				direction = false;
+			}else{
+				direction = true;
+			}
+		}
+		if(colisor.gameObject.tag  == "Killhole"){
+			Destroy(gameObject, 0f);
+		}
+	}
+	void OnTriggerEnter2D( Collider2D colisor) {
+		if(colisor.gameObject.tag == "Ovo" || colisor.gameObject.tag == "Pancada"){
+			animator.SetBool("morreu", true);
+			speed = 0;
+			collider2D.isTrigger = true;
+			Destroy(gameObject, 0.2f);
+		}
+		if(colisor.gameObject.tag == "Wall2"){
+			if(direction){
+				direction = false;
+			}else{
+				direction = true;
+			}
+		}
+	}
+
+}
