@@ -151,32 +151,26 @@ namespace UnityEngine {
 			Message(colliders);
 		}
 
-		// move em x e depois em y, empurrando o corpo para fora dos colisores solidos
+		// move o corpo e o empurra para fora dos colisores solidos pelo eixo de menor sobreposicao
 		static void Move (Rigidbody2D body, List<Collider2D> colliders, float dt) {
 			Transform t = body.transform;
 			Vector2 v = body.velocity;
 			v.y -= Gravity * body.gravityScale * dt;
+			t.position = t.position + new Vector3(v.x * dt, v.y * dt, 0);
 			Collider2D own = body.GetComponent<Collider2D>();
-			if (own == null || own.isTrigger) {
-				t.position = t.position + new Vector3(v.x * dt, v.y * dt, 0);
-				body.velocity = v;
-				return;
-			}
-			t.position = t.position + new Vector3(v.x * dt, 0, 0);
-			foreach (Collider2D c in colliders) {
-				if (!Solid(own, c) || OverlapX(own, c) <= Eps || OverlapY(own, c) <= Eps) continue;
-				float push = OverlapX(own, c) * (own.Center.x < c.Center.x ? -1 : 1);
-				t.position = t.position + new Vector3(push, 0, 0);
-				v.x = 0;
-			}
-			t.position = t.position + new Vector3(0, v.y * dt, 0);
 			bool resting = false;
-			foreach (Collider2D c in colliders) {
-				if (!Solid(own, c) || OverlapX(own, c) <= Eps || OverlapY(own, c) <= Eps) continue;
-				bool above = own.Center.y > c.Center.y;
-				t.position = t.position + new Vector3(0, OverlapY(own, c) * (above ? 1 : -1), 0);
-				if (above && v.y < 0 || !above && v.y > 0) v.y = 0;
-				resting |= above;
+			foreach (Collider2D c in own == null || own.isTrigger ? new List<Collider2D>() : colliders) {
+				float ox = OverlapX(own, c), oy = OverlapY(own, c);
+				if (!Solid(own, c) || ox <= Eps || oy <= Eps) continue;
+				if (ox < oy) {
+					t.position = t.position + new Vector3(own.Center.x < c.Center.x ? -ox : ox, 0, 0);
+					v.x = 0;
+				} else {
+					bool above = own.Center.y > c.Center.y;
+					t.position = t.position + new Vector3(0, above ? oy : -oy, 0);
+					if (above && v.y < 0 || !above && v.y > 0) v.y = 0;
+					resting |= above;
+				}
 			}
 			// parado sobre uma superficie, perde o deslizamento
 			if (resting) v.x = 0;

@@ -14,5 +14,23 @@ public abstract class EngineTest : IDisposable {
 
 	public void Dispose () { File.Delete(prefsPath); }
 
+	// uma caixa na cena: colisor do tamanho dado, corpo se body
+	protected static GameObject Box (string name, string tag, float x, float y, float w = 1, float h = 1, bool body = false, bool trigger = false) {
+		GameObject g = new GameObject(name) { tag = tag };
+		g.transform.position = new Vector3(x, y, 0);
+		BoxCollider2D c = g.AddComponent<BoxCollider2D>();
+		c.size = new Vector2(w, h);
+		c.isTrigger = trigger;
+		if (body) g.AddComponent<Rigidbody2D>();
+		return g;
+	}
+
+	// um script com Animator e AudioSource, como os inimigos e itens do jogo
+	protected static T Script<T> (GameObject g) where T : MonoBehaviour, new() {
+		g.AddComponent<Animator>();
+		g.AddComponent<AudioSource>();
+		return g.AddComponent<T>();
+	}
+
 	protected static string SavedPrefs (string path) { return File.Exists(path) ? File.ReadAllText(path) : ""; }
 }
