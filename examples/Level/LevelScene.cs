@@ -48,7 +48,7 @@ public static class LevelScene {
 		// chao de -5 a 20, buraco, chao de 23 a 45
 		Box("Floor", "Floor", 7.5f, -0.5f, 25, 1).layer = floor;
 		Box("Floor", "Floor", 34, -0.5f, 22, 1).layer = floor;
-		Box("Killhole", "Killhole", 21.5f, -4, 3, 1, true);
+		Box("Killhole", "Killhole", 20, -6, 60, 1, true);
 		Box("Exit", "Exit", 38, 1.5f, 1, 3, true);
 
 		for (int i = 0; i < 3; i++) {
@@ -99,6 +99,7 @@ public static class LevelScene {
 		GameObject pause = new GameObject("PauseScreen");
 		pause.transform.position = new Vector3(0, 20, 0);
 		GameObject continueButton = Box("ContinueButton", "Untagged", 0, 20, 2, 1);
+		continueButton.transform.position = new Vector3(0, 20, -1);
 		continueButton.AddComponent<ContinueButton>();
 		continueButton.transform.parent = pause.transform;
 		pc.screen = new[] { Engine.Template("WinScreen4"), Engine.Template("WinScreen2"), Engine.Template("WinScreen1"), Engine.Template("WinScreen3"), pause };

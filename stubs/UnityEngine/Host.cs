@@ -3,6 +3,7 @@
 //   Engine.Reset(prefsPath)            clears every object, scene, key and time; PlayerPrefs read from prefsPath
 //   new GameObject(name)               an object in the scene; Engine.Template(name) a prefab kept out of it
 //   go.AddComponent<T>()               scripts and engine parts; set tag, layer, collider size/offset as fields
+//   Engine.Remove(obj)                 destroys an object or component at once
 //   Engine.RegisterScene(n, builder)   builds scene n when Application.LoadLevel(n) asks; LoadScene(n) now
 //   Engine.Frame(), Engine.Run(secs)   run frames of 1/60 s (scaled by Time.timeScale)
 //   Engine.Press(key), Release(key)    keys "left", "right" (axis Horizontal), "jump" (Jump), "fire" (Fire1)
@@ -159,7 +160,8 @@ namespace UnityEngine {
 			if (obj != null) destroys.Add(new KeyValuePair<Object, double>(obj, clock + Math.Max(t, 0)));
 		}
 
-		static void Remove (Object obj) {
+		// lado do host: destroi ja, como DestroyImmediate
+		public static void Remove (Object obj) {
 			if (obj.destroyed) return;
 			obj.destroyed = true;
 			GameObject g = obj as GameObject;

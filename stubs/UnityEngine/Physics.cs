@@ -99,8 +99,10 @@ namespace UnityEngine {
 			return hit;
 		}
 
+		// o mais perto da camera (menor z); no empate, o criado por ultimo, que fica por cima
 		internal static Collider2D ColliderAt (Vector2 p) {
-			return Colliders().FirstOrDefault(c => Math.Abs(p.x - c.Center.x) <= c.Half.x && Math.Abs(p.y - c.Center.y) <= c.Half.y);
+			return Colliders().Where(c => Math.Abs(p.x - c.Center.x) <= c.Half.x && Math.Abs(p.y - c.Center.y) <= c.Half.y)
+				.Reverse().OrderBy(c => c.transform.position.z).FirstOrDefault();
 		}
 
 		// Liang-Barsky: fracao do segmento onde ele entra na caixa, ou MaxValue
@@ -160,16 +162,22 @@ namespace UnityEngine {
 			Collider2D own = body.GetComponent<Collider2D>();
 			bool resting = false;
 			foreach (Collider2D c in own == null || own.isTrigger ? new List<Collider2D>() : colliders) {
+				if (!Solid(own, c)) continue;
+				// encostado (ate Skin) conta como tocando, para que o contato e o pouso venham juntos
 				float ox = OverlapX(own, c), oy = OverlapY(own, c);
-				if (!Solid(own, c) || ox <= Eps || oy <= Eps) continue;
-				if (ox < oy) {
-					t.position = t.position + new Vector3(own.Center.x < c.Center.x ? -ox : ox, 0, 0);
-					v.x = 0;
-				} else {
+				bool xHit = oy > Eps && ox > -Skin, yHit = ox > Eps && oy > -Skin;
+				if (!xHit && !yHit) continue;
+				if (yHit && (!xHit || oy <= ox)) {
 					bool above = own.Center.y > c.Center.y;
+					if (oy <= Eps && (above ? v.y > 0 : v.y < 0)) continue;
 					t.position = t.position + new Vector3(0, above ? oy : -oy, 0);
 					if (above && v.y < 0 || !above && v.y > 0) v.y = 0;
 					resting |= above;
+				} else {
+					bool left = own.Center.x < c.Center.x;
+					if (ox <= Eps && (left ? v.x < 0 : v.x > 0)) continue;
+					t.position = t.position + new Vector3(left ? -ox : ox, 0, 0);
+					if (left && v.x > 0 || !left && v.x < 0) v.x = 0;
 				}
 			}
 			// parado sobre uma superficie, perde o deslizamento

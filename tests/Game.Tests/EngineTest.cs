@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -31,6 +32,27 @@ public abstract class EngineTest : IDisposable {
 		g.AddComponent<AudioSource>();
 		return g.AddComponent<T>();
 	}
+
+	// a fase 1-1 do exemplo; o jogador, com o controlador T no lugar do PlayerController
+	protected static GameObject Level () {
+		LevelScene.Register();
+		Engine.LoadScene(LevelScene.Index);
+		return GameObject.Find("Player");
+	}
+	protected static T Level<T> () where T : MonoBehaviour, new() {
+		GameObject player = Level();
+		PlayerController pc = player.GetComponent<PlayerController>();
+		Engine.Remove(pc);
+		T controller = player.AddComponent<T>();
+		foreach (var f in typeof(PlayerController).GetFields()) {
+			var g = typeof(T).GetField(f.Name);
+			if (g != null) g.SetValue(controller, f.GetValue(pc));
+		}
+		return controller;
+	}
+
+	protected static string Hud (string name) { return GameObject.Find(name).guiText.text; }
+	protected static string Heart () { return GameObject.Find("hp").guiTexture.texture.name; }
 
 	protected static string SavedPrefs (string path) { return File.Exists(path) ? File.ReadAllText(path) : ""; }
 }
