@@ -1,5 +1,5 @@
 /*
- * OnGui draws the background texture at 2048 by 1440, plus a 120-pixel box labelled Menu placed at
+ * OnGUI draws the background texture at 2048 by 1440, plus a 120-pixel box labelled Menu placed at
  * 1024, 720.
  */
 using UnityEngine;
@@ -16,7 +16,7 @@ public class MenuPrincipal : MonoBehaviour {
 	
 	}
 
-	void OnGui() {
+	void OnGUI() {
 
 		GUI.DrawTexture(new Rect(0,0,2048,1440), background);
 		GUI.BeginGroup(new Rect(1024,720,120,120));

@@ -28,6 +28,7 @@ public class SelectDreamWorld : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		ContagemEntreScreens();
+		Motion();
 		if (!inScreen) {
 			for(int i = 0; i < Input.touchCount; i++){
 				
@@ -124,7 +125,8 @@ public class SelectDreamWorld : MonoBehaviour {
 
 	private void ButtonClicked(int b){
 		buttonClicked = b;
-		Motion();
+		btEsquerda = b == 1;
+		btDireita = b == 2;
 	}
 	
 	private void SelectDW(int d){
