@@ -51,6 +51,12 @@ public abstract class EngineTest : IDisposable {
 		return controller;
 	}
 
+	protected static MonoBehaviour Add (GameObject g, Type script) {
+		return (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(g, null);
+	}
+
+	protected static int Count (string name) { return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Count(g => g.name == name); }
+
 	protected static string Hud (string name) { return GameObject.Find(name).guiText.text; }
 	protected static string Heart () { return GameObject.Find("hp").guiTexture.texture.name; }
 

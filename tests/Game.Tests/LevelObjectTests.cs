@@ -8,7 +8,6 @@ public class LevelObjectTests : EngineTest {
 		typeof(T).GetField(field).SetValue(script, value);
 		return script;
 	}
-	static int Count (string name) { return Object.FindObjectsOfType(typeof(GameObject)).Count(g => g.name == name); }
 	static GameObject Floor () { return Box("Chao", "Floor", 0, -0.5f, 40, 1); }
 	static GameObject Target (float x) { return Box("Player", "Player", x, 1, 1, 2, body: true); }
 	static bool Dead (GameObject g) { return g.GetComponent<Animator>().GetBool("morreu"); }
@@ -27,7 +26,7 @@ public class LevelObjectTests : EngineTest {
 		GameObject e = Box("Inimigo", "Enemy", 0, 0.5f, body: true);
 		e.AddComponent<Animator>();
 		e.AddComponent<AudioSource>();
-		MonoBehaviour s = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(e, null);
+		MonoBehaviour s = Add(e, type);
 		foreach (var f in new (string, object)[] { ("attackDistance", 4f), ("attackInterval", 1f), ("player", player), ("attack", Engine.Template("Tiro")) })
 			type.GetField(f.Item1).SetValue(s, f.Item2);
 		if (walks) type.GetField("speed").SetValue(s, 1f);
@@ -140,7 +139,7 @@ public class LevelObjectTests : EngineTest {
 			flyers[i] = Box("Voador" + i, "EnemyFly", 10 * i, 0);
 			flyers[i].AddComponent<Animator>();
 			flyers[i].AddComponent<AudioSource>();
-			MonoBehaviour s = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(flyers[i], null);
+			MonoBehaviour s = Add(flyers[i], type);
 			if (type.GetField("player") != null) type.GetField("player").SetValue(s, player);
 			if (type == typeof(Abelha)) Set((Abelha)s, "intervalSobeDesce", 9f).intervalDireitaEsquerda = 9;
 			if (type == typeof(Mosquito)) ((Mosquito)s).tempo = 9;
@@ -319,7 +318,7 @@ public class LevelObjectTests : EngineTest {
 		item.AddComponent<SpriteRenderer>();
 		item.AddComponent<Animator>();
 		item.AddComponent<AudioSource>();
-		MonoBehaviour s = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(item, null);
+		MonoBehaviour s = Add(item, type);
 		if (type.GetField("speed") != null) type.GetField("speed").SetValue(s, 1f);
 		Engine.Run(0.3f);
 		Assert.True(item.transform.position.y != 0 || !item.transform.rotation.Equals(Quaternion.identity) || type == typeof(Star));

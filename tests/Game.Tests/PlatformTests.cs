@@ -123,8 +123,7 @@ public class PlatformTests : EngineTest {
 		Engine.Run(0.9f);
 		Assert.Null(GameObject.Find("Pedra(Clone)"));
 		Engine.Run(2.2f);
-		GameObject[] copies = Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(g => g.name == "Pedra(Clone)").ToArray();
-		Assert.Equal(3, copies.Length);
-		Assert.Equal(3, copies[0].transform.position.x);
+		Assert.Equal(3, Count("Pedra(Clone)"));
+		Assert.Equal(3, GameObject.Find("Pedra(Clone)").transform.position.x);
 	}
 }

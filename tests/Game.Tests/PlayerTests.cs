@@ -13,7 +13,6 @@ public class PlayerTests : EngineTest {
 		Engine.Frame();
 	}
 
-	static int Count (string name) { return Object.FindObjectsOfType(typeof(GameObject)).Count(g => g.name == name); }
 	static Vector2 Screen (string button) {
 		Vector3 p = GameObject.Find(button).transform.position;
 		return new Vector2(p.x * Engine.ScreenWidth, p.y * Engine.ScreenHeight);
