@@ -19,7 +19,6 @@ namespace UnityEngine {
 	public struct Vector3 {
 		public float x, y, z;
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3 (float x, float y) : this(x, y, 0) { }
 		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 		public static Vector3 back { get { return new Vector3(0, 0, -1); } }
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
@@ -27,7 +26,6 @@ namespace UnityEngine {
 		public static Vector3 operator * (float d, Vector3 a) { return a * d; }
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator - (Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
 		// t fica entre 0 e 1, como na Unity
 		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) {
 			t = Mathf.Clamp01(t);
@@ -67,7 +65,6 @@ namespace UnityEngine {
 	public struct Color {
 		public float r, g, b, a;
 		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color (float r, float g, float b) : this(r, g, b, 1) { }
 		public static Color red { get { return new Color(1, 0, 0, 1); } }
 		public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
 		public static Color green { get { return new Color(0, 1, 0, 1); } }

@@ -75,7 +75,6 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject { get; private set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } }
 
 		internal virtual void Attach (GameObject owner) {
 			gameObject = owner;
@@ -87,9 +86,6 @@ namespace UnityEngine {
 		public Collider2D collider2D { get { return gameObject.collider2D; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
-		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
-		public GUIText guiText { get { return gameObject.guiText; } }
-		public Camera camera { get { return gameObject.camera; } }
 	}
 
 	public class Behaviour : Component { }
