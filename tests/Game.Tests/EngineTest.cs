@@ -15,13 +15,9 @@ public abstract class EngineTest : IDisposable {
 
 	public void Dispose () { File.Delete(prefsPath); }
 
-	// uma caixa na cena: colisor do tamanho dado, corpo se body
+	// uma caixa da cena, como as do exemplo, com corpo se body
 	protected static GameObject Box (string name, string tag, float x, float y, float w = 1, float h = 1, bool body = false, bool trigger = false) {
-		GameObject g = new GameObject(name) { tag = tag };
-		g.transform.position = new Vector3(x, y, 0);
-		BoxCollider2D c = g.AddComponent<BoxCollider2D>();
-		c.size = new Vector2(w, h);
-		c.isTrigger = trigger;
+		GameObject g = LevelScene.Box(name, tag, x, y, w, h, trigger);
 		if (body) g.AddComponent<Rigidbody2D>();
 		return g;
 	}
