@@ -106,7 +106,7 @@ namespace UnityEngine {
 			foreach (Vector2 p in clicks) {
 				Camera cam = Camera.main;
 				Collider2D c = cam == null ? null : Physics2D.ColliderAt(cam.ScreenToWorldPoint(p));
-				if (c != null) foreach (MonoBehaviour b in c.gameObject.components.OfType<MonoBehaviour>().ToList()) Call(b, "OnMouseDown", null);
+				if (c != null) Broadcast(c.gameObject, "OnMouseDown", null);
 			}
 			clicks.Clear();
 			foreach (MonoBehaviour b in Behaviours().Where(b => b.started).ToList()) {
@@ -136,6 +136,13 @@ namespace UnityEngine {
 		public static void Log (string line) {
 			Logs.Add(line);
 			Console.Error.WriteLine(line);
+		}
+
+		// a mensagem para cada script do objeto; true se algum a recebeu
+		internal static bool Broadcast (GameObject g, string methodName, object arg) {
+			bool received = false;
+			foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList()) received |= Call(b, methodName, arg);
+			return received;
 		}
 
 		// chama o metodo pelo nome, de qualquer visibilidade, como a Unity faz com as mensagens

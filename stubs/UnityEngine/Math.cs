@@ -31,7 +31,6 @@ namespace UnityEngine {
 			t = Mathf.Clamp01(t);
 			return a + (b - a) * t;
 		}
-		public override string ToString () { return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ", " + z.ToString("0.00") + ")"; }
 	}
 
 	public struct Quaternion {
@@ -70,11 +69,6 @@ namespace UnityEngine {
 		public static Color green { get { return new Color(0, 1, 0, 1); } }
 		public static Color magenta { get { return new Color(1, 0, 1, 1); } }
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
-		public static bool operator == (Color p, Color q) { return p.r == q.r && p.g == q.g && p.b == q.b && p.a == q.a; }
-		public static bool operator != (Color p, Color q) { return !(p == q); }
-		public override bool Equals (object o) { return o is Color && (Color)o == this; }
-		public override int GetHashCode () { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
-		public override string ToString () { return "RGBA(" + r.ToString("0.000") + ", " + g.ToString("0.000") + ", " + b.ToString("0.000") + ", " + a.ToString("0.000") + ")"; }
 	}
 
 	public struct Color32 {

@@ -57,11 +57,7 @@ namespace UnityEngine {
 		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public void SendMessage (string methodName, object value) {
-			bool received = false;
-			foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToList()) {
-				received |= Engine.Call(b, methodName, value);
-			}
-			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			if (!Engine.Broadcast(this, methodName, value)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		public static GameObject Find (string name) {

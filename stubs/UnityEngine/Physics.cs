@@ -222,7 +222,7 @@ namespace UnityEngine {
 		static void Deliver (Collider2D to, Collider2D other, string message, bool collision) {
 			if (to.gameObject.destroyed) return;
 			object arg = collision ? new Collision2D { other = other } : (object)other;
-			foreach (MonoBehaviour b in to.gameObject.components.OfType<MonoBehaviour>().ToList()) Engine.Call(b, message, arg);
+			Engine.Broadcast(to.gameObject, message, arg);
 		}
 	}
 }
