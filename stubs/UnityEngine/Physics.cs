@@ -12,10 +12,11 @@ namespace UnityEngine {
 		public float mass = 1;
 		public float gravityScale = 1;
 
-		// modo forca: a velocidade muda de forca / massa no passo
+		internal Vector2 force;
+
+		// modo forca: a forca se soma e o proximo passo a aplica com a massa de entao
 		public void AddForce (Vector2 force) {
-			float m = Math.Max(mass, 0.0001f);
-			velocity = new Vector2(velocity.x + force.x / m * Time.deltaTime, velocity.y + force.y / m * Time.deltaTime);
+			this.force = new Vector2(this.force.x + force.x, this.force.y + force.y);
 		}
 	}
 
@@ -156,7 +157,9 @@ namespace UnityEngine {
 		// move o corpo e o empurra para fora dos colisores solidos pelo eixo de menor sobreposicao
 		static void Move (Rigidbody2D body, List<Collider2D> colliders, float dt) {
 			Transform t = body.transform;
-			Vector2 v = body.velocity;
+			float m = Math.Max(body.mass, 0.0001f);
+			Vector2 v = new Vector2(body.velocity.x + body.force.x / m * dt, body.velocity.y + body.force.y / m * dt);
+			body.force = new Vector2(0, 0);
 			v.y -= Gravity * body.gravityScale * dt;
 			t.position = t.position + new Vector3(v.x * dt, v.y * dt, 0);
 			Collider2D own = body.GetComponent<Collider2D>();

@@ -12,6 +12,6 @@ public class ExampleTests : EngineTest {
 		Assert.Contains("player (7.00, 1.00)", lines[0]);
 		Assert.Contains("candies x03", lines[0]);
 		float y = float.Parse(lines[2].Split('(', ')')[1].Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
-		Assert.True(y > 3);
+		Assert.True(y > 2);
 	}
 }

@@ -210,9 +210,9 @@ public class LevelObjectTests : EngineTest {
 		Box("KillHole", "KillHole", 20, -20, 100, 1, trigger: true);
 		Target(30).rigidbody2D.gravityScale = 0;
 		GameObject.Find("Player").transform.position = new Vector3(30, 10, 0);
-		Engine.Frame();
-		Assert.Contains(new[] { 400, 200, 600 }, a => Mathf.Abs(a / 60f - 9.81f / 60 - g.rigidbody2D.velocity.y) < 0.01f);
-		Engine.Run(1);
+		Engine.Run(2 * Engine.FrameTime);
+		Assert.Contains(new[] { 400, 200, 600 }, a => Mathf.Abs(a / 60f - 2 * 9.81f / 60 - g.rigidbody2D.velocity.y) < 0.01f);
+		Engine.Run(1 - Engine.FrameTime);
 		float speed = g.transform.position.x / (1 + Engine.FrameTime);
 		Assert.Contains(new[] { 2, 7, 4 }, v => Mathf.Abs(v - speed) < 0.1f);
 		float bossSpeed = boss.transform.position.x / (1 + Engine.FrameTime);

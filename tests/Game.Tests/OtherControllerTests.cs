@@ -26,6 +26,7 @@ public class OtherControllerTests : EngineTest {
 		Engine.Press("jump");
 		Engine.Frame();
 		Engine.Release("jump");
+		Engine.Frame();
 		Assert.True(player.rigidbody2D.velocity.y > vy + 10);
 		Engine.Run(1.5f);
 

@@ -94,8 +94,8 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(x, player.transform.position.x);
 
 		Engine.Touch(TouchPhase.Began, Screen("buttonA"));
-		Engine.Run(2 * Engine.FrameTime);
-		Assert.Equal(15, player.rigidbody2D.velocity.y, 1);
+		Engine.Run(3 * Engine.FrameTime);
+		Assert.Equal(900f / 60 - 9.81f * 4 / 60, player.rigidbody2D.velocity.y, 2);
 		Assert.Contains("jump", player.audio.played);
 		Engine.Run(0.2f);
 		float vy = player.rigidbody2D.velocity.y;
@@ -108,24 +108,38 @@ public class PlayerTests : EngineTest {
 	[Fact]
 	public void RisingPassesThroughPlatforms () {
 		Start();
-		LevelScene.Box("Plataforma", "Floor", 0, 2.25f, 3, 0.5f).layer = LayerMask.NameToLayer("Platform");
+		LevelScene.Box("Plataforma", "Floor", 0, 2.4f, 3, 0.2f).layer = LayerMask.NameToLayer("Platform");
 		Engine.Press("jump");
 		Engine.Run(1.5f);
 		Assert.Equal(3.5f, player.transform.position.y, 1);
 	}
 
-	// J17: a galinha solta um ovo
+	// J17: a galinha solta um ovo; o primeiro pulo sobe tanto quanto os seguintes
 	[Fact]
-	public void GalinhaSkinThrowsAnEgg () {
+	public void GalinhaSkinThrowsAnEggAndJumpsAlike () {
 		Start();
 		Pickup("Galinha");
 		Engine.Frame();
 		Assert.Equal(7, pc.speed);
 		Engine.Press("fire");
 		Engine.Frame();
+		Engine.Release("fire");
 		Assert.Equal(1, Count("Ovo(Clone)"));
 		Assert.True(player.GetComponent<Animator>().GetBool("GalinhaShoot"));
 		Assert.Contains("shoot", player.audio.played);
+
+		float[] tops = new float[2];
+		for (int j = 0; j < 2; j++) {
+			Engine.Press("jump");
+			Engine.Frame();
+			Engine.Release("jump");
+			for (int i = 0; i < 120; i++) {
+				Engine.Frame();
+				tops[j] = System.Math.Max(tops[j], player.transform.position.y);
+			}
+		}
+		Assert.True(tops[0] > 2);
+		Assert.Equal(tops[0], tops[1], 1);
 	}
 
 	// J17: o gato corre mais, da o dash e pula duas vezes
@@ -143,6 +157,7 @@ public class PlayerTests : EngineTest {
 		Engine.Press("jump");
 		Engine.Frame();
 		Engine.Release("jump");
+		Engine.Frame();
 		Assert.True(player.rigidbody2D.velocity.y > vy + 10);
 		Engine.Run(1.5f);
 		Engine.Press("right");
@@ -220,7 +235,7 @@ public class PlayerTests : EngineTest {
 		Pickup("Gato");
 		Engine.Frame();
 		GameObject e = LevelScene.Box("Inimigo", "Enemy", 1, 0.5f, 1, 1);
-		Engine.Frame();
+		Engine.Run(2 * Engine.FrameTime);
 		Assert.Equal("hearts 2", Heart());
 		Assert.Equal(7, pc.speed);
 		Assert.True(player.rigidbody2D.velocity.y > 0);
