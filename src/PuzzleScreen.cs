@@ -53,9 +53,9 @@ public class PuzzleScreen : MonoBehaviour {
                 }else if(world == 3){
                     if(PlayerPrefs.GetInt("currentLevel") == 31){
                         if(isFirstLevel){
-                            Application.LoadLevel(23);
+                            Application.LoadLevel(22);
                         }else{
-                            Application.LoadLevel(24);
+                            Application.LoadLevel(23);
                         }
                     }else{
                         Application.LoadLevel(22);

@@ -309,14 +309,15 @@ public class MenuTests : EngineTest {
 
 	// J12: a tela do puzzle vai para a fase ou para o hub do mundo
 	[Theory]
-	[InlineData(false, 11, false, 5)]
-	[InlineData(true, 11, true, 3)]
-	[InlineData(true, 11, false, 5)]
-	[InlineData(true, 12, false, 3)]
-	public void PuzzleScreenLoadsByWorldAndState (bool completed, int current, bool first, int scene) {
+	[InlineData(1, false, 11, false, 5)]
+	[InlineData(1, true, 11, true, 3)]
+	[InlineData(1, true, 11, false, 5)]
+	[InlineData(1, true, 12, false, 3)]
+	[InlineData(3, true, 31, true, 22)]
+	public void PuzzleScreenLoadsByWorldAndState (int world, bool completed, int current, bool first, int scene) {
 		PlayerPrefs.SetInt("currentLevel", current);
 		PuzzleScreen p = new GameObject("Puzzle").AddComponent<PuzzleScreen>();
-		p.world = 1;
+		p.world = world;
 		p.isCompleted = completed;
 		p.isFirstLevel = first;
 		Engine.Run(4.9f);
