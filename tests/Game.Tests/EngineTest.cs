@@ -47,6 +47,13 @@ public abstract class EngineTest : IDisposable {
 		return controller;
 	}
 
+	// a tecla apertada por um quadro
+	protected static void Tap (string key) {
+		Engine.Press(key);
+		Engine.Frame();
+		Engine.Release(key);
+	}
+
 	protected static MonoBehaviour Add (GameObject g, Type script) {
 		return (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(g, null);
 	}

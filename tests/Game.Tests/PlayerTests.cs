@@ -121,18 +121,14 @@ public class PlayerTests : EngineTest {
 		Pickup("Galinha");
 		Engine.Frame();
 		Assert.Equal(7, pc.speed);
-		Engine.Press("fire");
-		Engine.Frame();
-		Engine.Release("fire");
+		Tap("fire");
 		Assert.Equal(1, Count("Ovo(Clone)"));
 		Assert.True(player.GetComponent<Animator>().GetBool("GalinhaShoot"));
 		Assert.Contains("shoot", player.audio.played);
 
 		float[] tops = new float[2];
 		for (int j = 0; j < 2; j++) {
-			Engine.Press("jump");
-			Engine.Frame();
-			Engine.Release("jump");
+			Tap("jump");
 			for (int i = 0; i < 120; i++) {
 				Engine.Frame();
 				tops[j] = System.Math.Max(tops[j], player.transform.position.y);
@@ -149,20 +145,14 @@ public class PlayerTests : EngineTest {
 		Pickup("Gato");
 		Engine.Frame();
 		Assert.Equal(10, pc.speed);
-		Engine.Press("jump");
-		Engine.Frame();
-		Engine.Release("jump");
+		Tap("jump");
 		Engine.Run(0.3f);
 		float vy = player.rigidbody2D.velocity.y;
-		Engine.Press("jump");
-		Engine.Frame();
-		Engine.Release("jump");
+		Tap("jump");
 		Engine.Frame();
 		Assert.True(player.rigidbody2D.velocity.y > vy + 10);
 		Engine.Run(1.5f);
-		Engine.Press("right");
-		Engine.Frame();
-		Engine.Release("right");
+		Tap("right");
 		Engine.Press("fire");
 		Engine.Frame();
 		Assert.Equal(1, Count("Dash(Clone)"));
@@ -175,18 +165,12 @@ public class PlayerTests : EngineTest {
 	public void UrsoSkinPunchesOnTheFloorAndKicksInTheAir () {
 		Start();
 		Pickup("Urso");
-		Engine.Press("right");
-		Engine.Frame();
-		Engine.Release("right");
-		Engine.Press("fire");
-		Engine.Frame();
-		Engine.Release("fire");
+		Tap("right");
+		Tap("fire");
 		GameObject punch = GameObject.Find("Pancada(Clone)");
 		Assert.Equal(player.transform.position.x + 1, punch.transform.position.x, 1);
 		Engine.Run(0.6f);
-		Engine.Press("jump");
-		Engine.Frame();
-		Engine.Release("jump");
+		Tap("jump");
 		Engine.Run(0.2f);
 		Engine.Press("fire");
 		Engine.Frame();
