@@ -93,27 +93,30 @@ public class BackupPlayerController : MonoBehaviour {
 			if (playerWin) {
 				intervalCount += Time.deltaTime;
 				if (intervalCount >= 2) {
-					Vector2 screenPosition = new Vector2(cam.position.x, 0);
-					if (bonecaTaked && puzzleTaked) {
-						Instantiate(screen[0], screenPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 4);
-					}
-					else if (bonecaTaked) {
-						Instantiate(screen[1], screenPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 2);
-					}
-					else if (puzzleTaked) {
-						Instantiate(screen[3], screenPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 3);
-					}
-					else {
-						Instantiate(screen[2], screenPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 1);
-					}
-					PlayerPrefs.Save();
-					NextLevel();
-					if (currentTime < 5) {
-						currentTime += 4;
+					//a tela e o estado salvo, uma vez so
+					if (intervalCount2 == 0) {
+						Vector2 screenPosition = new Vector2(cam.position.x, 0);
+						if (bonecaTaked && puzzleTaked) {
+							Instantiate(screen[0], screenPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 4);
+						}
+						else if (bonecaTaked) {
+							Instantiate(screen[1], screenPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 2);
+						}
+						else if (puzzleTaked) {
+							Instantiate(screen[3], screenPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 3);
+						}
+						else {
+							Instantiate(screen[2], screenPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 1);
+						}
+						PlayerPrefs.Save();
+						NextLevel();
+						if (currentTime < 5) {
+							currentTime += 4;
+						}
 					}
 					intervalCount2 += Time.deltaTime;
 					if (intervalCount2 >= 2) {

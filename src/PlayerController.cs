@@ -246,25 +246,28 @@ public class PlayerController : MonoBehaviour {
 				speed = 0;
 				intervalCount += Time.deltaTime;
 				if(intervalCount >= 2){
-					Vector2 winPosition = new Vector2(cam.position.x, 0);
-					if(bonecaTaked && puzzleTaked){
-						Instantiate(screen[0], winPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 4);
-					} else if(bonecaTaked){
-						Instantiate(screen[1], winPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 2);
-					} else if(puzzleTaked){
-						Instantiate(screen[3], winPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 3);
-					} else{
-						Instantiate(screen[2], winPosition, Quaternion.identity);
-						PlayerPrefs.SetInt(saveLevel, 1);
-					}
-					PlayerPrefs.Save();
-					CheckBonus();
-					NextLevel();
-					if(currentTime < 5){
-						currentTime += 10;
+					//a tela e o estado salvo, uma vez so
+					if(intervalCount2 == 0){
+						Vector2 winPosition = new Vector2(cam.position.x, 0);
+						if(bonecaTaked && puzzleTaked){
+							Instantiate(screen[0], winPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 4);
+						} else if(bonecaTaked){
+							Instantiate(screen[1], winPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 2);
+						} else if(puzzleTaked){
+							Instantiate(screen[3], winPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 3);
+						} else{
+							Instantiate(screen[2], winPosition, Quaternion.identity);
+							PlayerPrefs.SetInt(saveLevel, 1);
+						}
+						PlayerPrefs.Save();
+						CheckBonus();
+						NextLevel();
+						if(currentTime < 5){
+							currentTime += 10;
+						}
 					}
 					intervalCount2 += Time.deltaTime;
 					if(intervalCount2 >= 2){

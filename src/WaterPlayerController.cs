@@ -153,37 +153,41 @@ public class WaterPlayerController : MonoBehaviour {
                 if (intervalCount >= 2)
                 {
 
-                    Vector2 progress = new Vector2(cam.position.x, 0);
+                    //a tela e o estado salvo, uma vez so
+                    if (intervalCount2 == 0)
+                    {
+                        Vector2 progress = new Vector2(cam.position.x, 0);
 
-                    if (bonecaTaked == true && puzzleTaked == true)
-                    {
-                        Instantiate(screen[0], progress, Quaternion.identity);
-                        PlayerPrefs.SetInt(saveLevel, 4);
-                    }
-                    else if (bonecaTaked == true)
-                    {
-                        Instantiate(screen[1], progress, Quaternion.identity);
-                        PlayerPrefs.SetInt(saveLevel, 2);
-                    }
-                    else if (puzzleTaked == true)
-                    {
-                        Instantiate(screen[3], progress, Quaternion.identity);
-                        PlayerPrefs.SetInt(saveLevel, 3);
-                    }
-                    else
-                    {
-                        Instantiate(screen[2], progress, Quaternion.identity);
-                        PlayerPrefs.SetInt(saveLevel, 1);
-                    }
+                        if (bonecaTaked == true && puzzleTaked == true)
+                        {
+                            Instantiate(screen[0], progress, Quaternion.identity);
+                            PlayerPrefs.SetInt(saveLevel, 4);
+                        }
+                        else if (bonecaTaked == true)
+                        {
+                            Instantiate(screen[1], progress, Quaternion.identity);
+                            PlayerPrefs.SetInt(saveLevel, 2);
+                        }
+                        else if (puzzleTaked == true)
+                        {
+                            Instantiate(screen[3], progress, Quaternion.identity);
+                            PlayerPrefs.SetInt(saveLevel, 3);
+                        }
+                        else
+                        {
+                            Instantiate(screen[2], progress, Quaternion.identity);
+                            PlayerPrefs.SetInt(saveLevel, 1);
+                        }
 
-                    PlayerPrefs.Save();
-                    CheckBonus();
-                    NextLevel();
+                        PlayerPrefs.Save();
+                        CheckBonus();
+                        NextLevel();
 
 
-                    if (currentTime < 5f)
-                    {
-                        currentTime = currentTime + 4;
+                        if (currentTime < 5f)
+                        {
+                            currentTime = currentTime + 4;
+                        }
                     }
 
                     intervalCount2 += Time.deltaTime;

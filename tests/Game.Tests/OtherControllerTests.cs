@@ -38,7 +38,9 @@ public class OtherControllerTests : EngineTest {
 		w = Level<WaterPlayerController>();
 		Engine.Frame();
 		w.transform.position = new Vector3(37, 1, 0);
-		Engine.Run(4.2f);
+		Engine.Run(3.5f);
+		Assert.Equal(1, Count("WinScreen1(Clone)"));
+		Engine.Run(0.7f);
 		Assert.Equal(1, PlayerPrefs.GetInt("level1-1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("level1-2"));
 		Assert.Equal(new[] { 3 }, Engine.SceneRequests);
@@ -58,7 +60,9 @@ public class OtherControllerTests : EngineTest {
 		b.transform.position = new Vector3(37.5f, 1, 0);
 		Engine.Run(0.1f);
 		Assert.True(b.playerWin);
-		Engine.Run(4.1f);
+		Engine.Run(3.5f);
+		Assert.Equal(1, Count("WinScreen1(Clone)"));
+		Engine.Run(0.6f);
 		Assert.Equal(1, PlayerPrefs.GetInt("level1-1"));
 		Assert.Equal(new[] { 3 }, Engine.SceneRequests);
 	}

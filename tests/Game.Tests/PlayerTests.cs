@@ -295,8 +295,8 @@ public class PlayerTests : EngineTest {
 		player.transform.position = new Vector3(37.5f, 1, 0);
 		Engine.Run(0.1f);
 		Assert.True(pc.playerWin);
-		Engine.Run(2);
-		Assert.True(Count(screen) >= 1);
+		Engine.Run(3.5f);
+		Assert.Equal(1, Count(screen));
 		Assert.Equal(state, PlayerPrefs.GetInt("level1-1"));
 		Assert.Equal(puzzleDone ? 3 : 1, PlayerPrefs.GetInt("level1-2"));
 		Assert.Empty(Engine.SceneRequests);
