@@ -77,6 +77,7 @@ public class PlayerController : MonoBehaviour {
 	//Sons
 	public AudioClip jumpSound, damageSound, shootSound, punchSound, dashSound, alarm;
 	AudioSource source;
+	bool alarmeTocou;
 	
 	//localExplosion
 	Vector2 explosionLocal;
@@ -1020,10 +1021,11 @@ public class PlayerController : MonoBehaviour {
 		if(currentTime < 20f){
 			tempo.guiText.color = Color.red;
 		}
-		if (currentTime <= 20f && currentTime >= 17f) {
+		if (currentTime <= 20f && currentTime >= 17f && !alarmeTocou) {
 			Debug.Log("alarme");
-			//alarme tocando
+			//alarme tocando, uma vez
 			source.PlayOneShot(alarm);
+			alarmeTocou = true;
 		}
 		if (currentTime < 0 && !isDead) {
 			LoseHp(3);

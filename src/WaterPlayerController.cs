@@ -111,6 +111,7 @@ public class WaterPlayerController : MonoBehaviour {
     public AudioClip damageSound;
     private AudioSource source;
     public AudioClip alarm;
+    private bool alarmeTocou;
 
     //Positions Locals
     private Vector2 explosionLocal;
@@ -1079,10 +1080,11 @@ public class WaterPlayerController : MonoBehaviour {
             tempo.guiText.color = Color.red;
         }
 
-        if (currentTime <= 20 && currentTime >= 17)
+        if (currentTime <= 20 && currentTime >= 17 && !alarmeTocou)
         {
             Debug.Log("alarme");
             source.PlayOneShot(alarm);
+            alarmeTocou = true;
         }
 
         if (currentTime < 0 && !isDead)

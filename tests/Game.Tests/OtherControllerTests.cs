@@ -35,6 +35,7 @@ public class OtherControllerTests : EngineTest {
 		Assert.Equal(2, PlayerPrefs.GetInt("vidas"));
 
 		Engine.SceneRequests.Clear();
+		PlayerPrefs.SetFloat("time", 19);
 		w = Level<WaterPlayerController>();
 		Engine.Frame();
 		w.transform.position = new Vector3(37, 1, 0);
@@ -45,6 +46,7 @@ public class OtherControllerTests : EngineTest {
 		Assert.Equal(1, PlayerPrefs.GetInt("level1-2"));
 		Assert.Equal(new[] { 3 }, Engine.SceneRequests);
 		Assert.Contains("vidas=2", SavedPrefs(prefsPath));
+		Assert.Single(w.audio.played, s => s == "alarm");
 	}
 
 	// J23: o controlador antigo anda, pega uma bala e vence

@@ -272,7 +272,8 @@ public class PlayerTests : EngineTest {
 		PlayerPrefs.SetFloat("time", 19);
 		Start();
 		Assert.Equal(Color.red, GameObject.Find("tempo").guiText.color);
-		Assert.Contains("alarm", player.audio.played);
+		Engine.Run(0.5f);
+		Assert.Single(player.audio.played, s => s == "alarm");
 		PlayerPrefs.SetFloat("time", 0.5f);
 		Start();
 		Engine.Run(0.6f);
