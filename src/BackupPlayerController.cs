@@ -1009,9 +1009,11 @@ public class BackupPlayerController : MonoBehaviour {
 	
 	public void ManageHP(int hpX) {
 		if (hpX <= 0) {
+			if (!isDead) {
+				ManageLife();
+			}
 			isDead = true;
 			hp.guiTexture.texture = hearts[3];
-			ManageLife();
 		}
 		else if (hpX == 1) {
 			hp.guiTexture.texture = hearts[0];

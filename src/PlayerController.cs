@@ -975,10 +975,12 @@ public class PlayerController : MonoBehaviour {
 	//No jogo, tu só perde vida através das horas, nunca ficando com 0 hps.
 	public void ManageHP(int hpX){
 		if (hpX <= 0) {	
-			//caso hp tenha zerado, perde vida		
+			//caso hp tenha zerado, perde vida, uma vez so
+			if(!isDead){
+				ManageLife();
+			}
 			isDead = true;
 			hp.guiTexture.texture = hearts[3];
-			ManageLife();						
 		} else if (hpX == 1){
 			hp.guiTexture.texture = hearts[0];
 		} else if(hpX == 2){

@@ -1006,9 +1006,12 @@ public class WaterPlayerController : MonoBehaviour {
     {
         if (hpX <= 0)
         {
+            if (!isDead)
+            {
+                ManageLife();
+            }
             isDead = true;
             hp.guiTexture.texture = hearts[3];
-            ManageLife();
         }
         else if(hpX == 1)
         {
