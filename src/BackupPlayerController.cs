@@ -530,6 +530,10 @@ public class BackupPlayerController : MonoBehaviour {
 		}
 		if (PlayerPrefs.HasKey("time")) {
 			currentTime = LoadTime();
+			if (currentTime <= 0) {
+				currentTime = 300;
+				PlayerPrefs.SetInt("checkPoint", 0);
+			}
 		}
 		else {
 			currentTime = 300;

@@ -51,11 +51,13 @@ public class OtherControllerTests : EngineTest {
 		Assert.Single(w.audio.played, s => s == "alarm");
 	}
 
-	// J23: o controlador antigo anda, pega uma bala e vence
+	// J23: o controlador antigo anda, pega uma bala e vence; o tempo esgotado salvo volta a 300
 	[Fact]
 	public void BackupPlayerMovesCollectsAndWins () {
+		PlayerPrefs.SetFloat("time", -0.5f);
 		BackupPlayerController b = Level<BackupPlayerController>();
 		Engine.Frame();
+		Assert.Equal("  x300", Hud("tempo"));
 		Engine.Press("right");
 		Engine.Run(0.4f);
 		Engine.Release("right");
