@@ -844,7 +844,7 @@ public class BackupPlayerController : MonoBehaviour {
 			touchTheFloor = false;
 		}
 		else {
-			touchTheFloor = true;
+			touchTheFloor = inTheFloor;
 		}
 		if (coll.gameObject.tag == "Cogumelo") {
 			playerAnimator.SetBool("Jumping", true);

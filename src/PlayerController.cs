@@ -787,7 +787,7 @@ public class PlayerController : MonoBehaviour {
 		if (coll.gameObject.tag == "Floor") {
 			touchTheFloor = false;
 		} else {
-			touchTheFloor = true;
+			touchTheFloor = inTheFloor;
 		}
 		//caso o player nao esteja tocando a plataforma do chao
 		if (coll.gameObject.tag == "Wall") {

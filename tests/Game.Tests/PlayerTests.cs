@@ -114,6 +114,24 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(3.5f, player.transform.position.y, 1);
 	}
 
+	// J16 e J23: no ar, sair de algo que nao e chao nao devolve o pulo
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void LeavingABoxInTheAirGivesNoJump (bool backup) {
+		player = backup ? Level<BackupPlayerController>().gameObject : Level();
+		Engine.Frame();
+		player.transform.position = new Vector3(0, 10, 0);
+		Box("Caixa", "Untagged", 1.2f, 10);
+		Engine.Press("right");
+		Engine.Run(0.4f);
+		Engine.Release("right");
+		float vy = player.rigidbody2D.velocity.y;
+		Tap("jump");
+		Engine.Frame();
+		Assert.True(player.rigidbody2D.velocity.y < vy);
+	}
+
 	// J17: a galinha solta um ovo; o primeiro pulo sobe tanto quanto os seguintes
 	[Fact]
 	public void GalinhaSkinThrowsAnEggAndJumpsAlike () {
