@@ -68,7 +68,8 @@ public class Balanco : MonoBehaviour {
 			if (inPause) {
 				transform.Rotate (Vector3.forward * 0);
 			} else {
-				transform.Rotate (Vector3.back * speed);
+				//speed em graus por quadro a 60 quadros/s, escalado pelo tempo como a troca de sentido
+				transform.Rotate (Vector3.back * speed * 60 * Time.deltaTime);
 			}
 		}
 	}

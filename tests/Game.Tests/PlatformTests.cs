@@ -112,6 +112,18 @@ public class PlatformTests : EngineTest {
 		Assert.NotEqual(a, s.transform.rotation);
 	}
 
+	// J29: o Balanco gira 60 graus em 2 s e volta; com quadros de 1/120 s, o mesmo arco
+	[Fact]
+	public void BalancoSwingsTheSameArcAtAnyFrameRate () {
+		GameObject b = new GameObject("Balanco");
+		b.AddComponent<Balanco>();
+		Time.timeScale = 0.5f;
+		Engine.Run(6);
+		Assert.Equal(0.5f, b.transform.rotation.z, 1);
+		Engine.Run(4);
+		Assert.Equal(0, b.transform.rotation.z, 1);
+	}
+
 	// J29: RespawnObject cria o seu objeto a cada respawnTime
 	[Fact]
 	public void RespawnObjectSpawnsEachRespawnTime () {
