@@ -20,7 +20,7 @@ public class ScreenFade : MonoBehaviour {
           if(interval < 1){
                
           }else if(interval > 1 && interval < 3){
-               fade -= 0.01f;
+               fade -= 0.01f * 60 * Time.deltaTime;
                gameObject.renderer.material.color = new Color(1, 1, 1, fade);
           }else{
                Destroy(gameObject);

@@ -24,7 +24,7 @@ public class ScreenFadeCustom : MonoBehaviour {
           if(interval < tempo1){
                
           }else if(interval > tempo1 && interval < tempo2){
-               fade -= 0.01f;
+               fade -= Time.deltaTime / (tempo2 - tempo1);
                gameObject.renderer.material.color = new Color(1, 1, 1, fade);
           }else{
             if(isUltimo){

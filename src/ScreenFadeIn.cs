@@ -18,7 +18,7 @@ public class ScreenFadeIn : MonoBehaviour {
           transform.position = Vector3.Lerp(transform.position, newPosition, Time.time);
           interval += Time.deltaTime;
           if(interval > 1 && interval < 3){
-             fade += 0.02f;
+             fade += 0.02f * 60 * Time.deltaTime;
              gameObject.renderer.material.color = new Color(1, 1, 1, fade);
           }
      }
