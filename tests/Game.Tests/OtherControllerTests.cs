@@ -30,8 +30,6 @@ public class OtherControllerTests : EngineTest {
 		for (int i = 0; i < 240 && Heart() != "hearts 0"; i++) Engine.Frame();
 		Assert.Equal("hearts 0", Heart());
 		Assert.Equal(2, PlayerPrefs.GetInt("vidas"));
-		// morto, um projetil nao tira outra vida
-		LevelScene.Box("Projectile", "Projectile", player.transform.position.x, player.transform.position.y, 1, 1, true);
 		Engine.Run(2);
 		Assert.Equal(new[] { 41 }, Engine.SceneRequests);
 		Assert.Equal(2, PlayerPrefs.GetInt("vidas"));

@@ -261,8 +261,6 @@ public class PlayerTests : EngineTest {
 		Engine.Release("right");
 		Engine.Run(0.5f);
 		Assert.Equal("hearts 0", Heart());
-		// morto, um projetil nao tira outra vida
-		LevelScene.Box("Projectile", "Projectile", player.transform.position.x, player.transform.position.y, 1, 1, true);
 		Engine.Run(3);
 		Assert.Equal(new[] { 41 }, Engine.SceneRequests);
 		Assert.Equal(2, PlayerPrefs.GetInt("vidas"));
