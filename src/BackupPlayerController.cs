@@ -1,5 +1,5 @@
 using UnityEngine;
-using AdmobUnity;
+using com.microeyes.admob;
 
 public class BackupPlayerController : MonoBehaviour {
 	public float speed;						// speed of the player
