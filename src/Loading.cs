@@ -168,27 +168,27 @@ public class Loading : MonoBehaviour {
 	public void CheckBonus2() {
 
 		int doneBonus = 0;
-		int[] gems = new int[8];
+		int[] levels = new int[8];
 		
-		gems [0] = PlayerPrefs.GetInt ("level2-1");
-		gems [1] = PlayerPrefs.GetInt ("level2-2");
-		gems [2] = PlayerPrefs.GetInt ("level2-3");
-		gems [3] = PlayerPrefs.GetInt ("level2-4");
-		gems [4] = PlayerPrefs.GetInt ("level2-5");
-		gems [5] = PlayerPrefs.GetInt ("level2-6");
-		gems [6] = PlayerPrefs.GetInt ("level2-7");
-		gems [7] = PlayerPrefs.GetInt ("level2-8");
+		levels [0] = PlayerPrefs.GetInt ("level2-1");
+		levels [1] = PlayerPrefs.GetInt ("level2-2");
+		levels [2] = PlayerPrefs.GetInt ("level2-3");
+		levels [3] = PlayerPrefs.GetInt ("level2-4");
+		levels [4] = PlayerPrefs.GetInt ("level2-5");
+		levels [5] = PlayerPrefs.GetInt ("level2-6");
+		levels [6] = PlayerPrefs.GetInt ("level2-7");
+		levels [7] = PlayerPrefs.GetInt ("level2-8");
 		
 		// Example: saved values 3,3,3,3,3,3,3,2 give doneBonus 7, so scene 42 loads; a missing key
 		// reads as 0 and never counts.
 		for(int i = 0; i <  8; i++) {
-			if (gems [i] == 0) {
+			if (levels [i] == 0) {
 				
-			} else if (gems [i] == 1) {
+			} else if (levels [i] == 1) {
 				
-			} else if (gems [i] == 2) {
+			} else if (levels [i] == 2) {
 				
-			} else if (gems [i] == 3) {
+			} else if (levels [i] == 3) {
 				doneBonus += 1;
 			} else {
 				doneBonus += 1;
@@ -210,25 +210,25 @@ public class Loading : MonoBehaviour {
 	public void CheckBonus3() {
 		
 		int doneBonus = 0;
-		int[] gems = new int[8];
+		int[] levels = new int[8];
 		
-		gems [0] = PlayerPrefs.GetInt ("level3-1");
-		gems [1] = PlayerPrefs.GetInt ("level3-2");
-		gems [2] = PlayerPrefs.GetInt ("level3-3");
-		gems [3] = PlayerPrefs.GetInt ("level3-4");
-		gems [4] = PlayerPrefs.GetInt ("level3-5");
-		gems [5] = PlayerPrefs.GetInt ("level3-6");
-		gems [6] = PlayerPrefs.GetInt ("level3-7");
-		gems [7] = PlayerPrefs.GetInt ("level3-8");
+		levels [0] = PlayerPrefs.GetInt ("level3-1");
+		levels [1] = PlayerPrefs.GetInt ("level3-2");
+		levels [2] = PlayerPrefs.GetInt ("level3-3");
+		levels [3] = PlayerPrefs.GetInt ("level3-4");
+		levels [4] = PlayerPrefs.GetInt ("level3-5");
+		levels [5] = PlayerPrefs.GetInt ("level3-6");
+		levels [6] = PlayerPrefs.GetInt ("level3-7");
+		levels [7] = PlayerPrefs.GetInt ("level3-8");
 		
 		for(int i = 0; i <  8; i++) {
-			if (gems [i] == 0) {
+			if (levels [i] == 0) {
 				
-			} else if (gems [i] == 1) {
+			} else if (levels [i] == 1) {
 				
-			} else if (gems [i] == 2) {
+			} else if (levels [i] == 2) {
 				
-			} else if (gems [i] == 3) {
+			} else if (levels [i] == 3) {
 				doneBonus += 1;
 			} else {
 				doneBonus += 1;
@@ -250,25 +250,25 @@ public class Loading : MonoBehaviour {
 	public void CheckBonus4() {
 		
 		int doneBonus = 0;
-		int[] gems = new int[8];
+		int[] levels = new int[8];
 		
-		gems [0] = PlayerPrefs.GetInt ("level4-1");
-		gems [1] = PlayerPrefs.GetInt ("level4-2");
-		gems [2] = PlayerPrefs.GetInt ("level4-3");
-		gems [3] = PlayerPrefs.GetInt ("level4-4");
-		gems [4] = PlayerPrefs.GetInt ("level4-5");
-		gems [5] = PlayerPrefs.GetInt ("level4-6");
-		gems [6] = PlayerPrefs.GetInt ("level4-7");
-		gems [7] = PlayerPrefs.GetInt ("level4-8");
+		levels [0] = PlayerPrefs.GetInt ("level4-1");
+		levels [1] = PlayerPrefs.GetInt ("level4-2");
+		levels [2] = PlayerPrefs.GetInt ("level4-3");
+		levels [3] = PlayerPrefs.GetInt ("level4-4");
+		levels [4] = PlayerPrefs.GetInt ("level4-5");
+		levels [5] = PlayerPrefs.GetInt ("level4-6");
+		levels [6] = PlayerPrefs.GetInt ("level4-7");
+		levels [7] = PlayerPrefs.GetInt ("level4-8");
 		
 		for(int i = 0; i <  8; i++) {
-			if (gems [i] == 0) {
+			if (levels [i] == 0) {
 				
-			} else if (gems [i] == 1) {
+			} else if (levels [i] == 1) {
 				
-			} else if (gems [i] == 2) {
+			} else if (levels [i] == 2) {
 				
-			} else if (gems [i] == 3) {
+			} else if (levels [i] == 3) {
 				doneBonus += 1;
 			} else {
 				doneBonus += 1;

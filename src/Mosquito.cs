@@ -21,11 +21,10 @@ public class Mosquito : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		float height;
 		// This is the horizontal gap to the player. A positive value means the player is to the
 		// right, so a rotation of 0 faces right and 180 mirrors the sprite.
-		height = player.transform.position.x - transform.position.x;
-		if(height > 0)
+		float distance = player.transform.position.x - transform.position.x;
+		if(distance > 0)
 		{
 			transform.eulerAngles = new Vector2(0f, 0f);
 		}

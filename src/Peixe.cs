@@ -44,11 +44,10 @@ public class Peixe : MonoBehaviour {
 		// toward world left.
 		transform.eulerAngles = new Vector2(0f, 180f);
 		
-		float height;
-		height = player.transform.position.x - transform.position.x;
+		float distance = player.transform.position.x - transform.position.x;
 		// Only the horizontal gap counts. For example, with attackDistance 5, a player 4 units to
 		// either side starts the swim and one 6 units away does not.
-		if(Mathf.Abs(height) <= attackDistance)
+		if(Mathf.Abs(distance) <= attackDistance)
 		{
 			transform.Translate(Vector2.right * speed * Time.deltaTime);
 		}

@@ -157,26 +157,26 @@ public class WaterPlayerController : MonoBehaviour {
                     //a tela e o estado salvo, uma vez so
                     if (intervalCount2 == 0)
                     {
-                        Vector2 progress = new Vector2(cam.position.x, 0);
+                        Vector2 winPosition = new Vector2(cam.position.x, 0);
 
                         if (bonecaTaked == true && puzzleTaked == true)
                         {
-                            Instantiate(screen[0], progress, Quaternion.identity);
+                            Instantiate(screen[0], winPosition, Quaternion.identity);
                             PlayerPrefs.SetInt(saveLevel, 4);
                         }
                         else if (bonecaTaked == true)
                         {
-                            Instantiate(screen[1], progress, Quaternion.identity);
+                            Instantiate(screen[1], winPosition, Quaternion.identity);
                             PlayerPrefs.SetInt(saveLevel, 2);
                         }
                         else if (puzzleTaked == true)
                         {
-                            Instantiate(screen[3], progress, Quaternion.identity);
+                            Instantiate(screen[3], winPosition, Quaternion.identity);
                             PlayerPrefs.SetInt(saveLevel, 3);
                         }
                         else
                         {
-                            Instantiate(screen[2], progress, Quaternion.identity);
+                            Instantiate(screen[2], winPosition, Quaternion.identity);
                             PlayerPrefs.SetInt(saveLevel, 1);
                         }
 
@@ -636,9 +636,7 @@ public class WaterPlayerController : MonoBehaviour {
                         buttonPause.color = new Color(1, 1, 1, 0);
                         Time.timeScale = 0;
 
-                        var progress = cam.position;
-
-                        var localScreen = new Vector2(progress.x, cam.position.y);
+                        var localScreen = new Vector2(cam.position.x, cam.position.y);
 
                         screen[4].transform.position = localScreen;
 
@@ -1407,8 +1405,8 @@ public class WaterPlayerController : MonoBehaviour {
 
     public void CheckBonus()
     {
-        int tresBalas = 0;
-        int booop = 0;
+        int puzzled = 0;
+        int collected = 0;
         int[] levelCheck = new int[8];
 
         if (dreamLevel == "1-1" || dreamLevel == "1-2" || dreamLevel == "1-3" || dreamLevel == "1-4" || dreamLevel == "1-5" || dreamLevel == "1-6" || dreamLevel == "1-7" || dreamLevel == "1-8")
@@ -1471,20 +1469,20 @@ public class WaterPlayerController : MonoBehaviour {
             }
             else if (levelCheck[i] == 2)
             {
-                booop++;
+                collected++;
             }
             else if (levelCheck[i] == 3)
             {
-                tresBalas++;
+                puzzled++;
             }
             else
             {
-                tresBalas++;
-                booop++;
+                puzzled++;
+                collected++;
             }
         }
 
-        if (tresBalas >= 8)
+        if (puzzled >= 8)
         {
             isPuzzleComplete = true;
         }
