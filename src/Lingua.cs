@@ -21,7 +21,6 @@ public class Lingua : MonoBehaviour {
 		
 		if (colisor.gameObject.tag == "Player") {
 			
-			PlayerController player = colisor.gameObject.transform.GetComponent<PlayerController>();
 			Destroy (gameObject, 1f);
 		}
 	}

@@ -58,11 +58,9 @@ public class Morcego : MonoBehaviour {
 
 		if (colisor.gameObject.tag == "Player") {
 
-			var pos = transform.position;
-
 			// This counts as a stomp only when the bat is more than one unit below the player;
 			// with the player at y 3, a bat at y 1.5 dies but one at y 2.5 does not.
-			if(pos.y < colisor.transform.position.y - 1)
+			if(transform.position.y < colisor.transform.position.y - 1)
 			{
 			animator.SetBool ("morreu",true);
 			speed = 0;

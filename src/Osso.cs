@@ -24,8 +24,6 @@ public class Osso : MonoBehaviour {
 	{
 		if(colisor.gameObject.tag == "Player")
 		{
-			PlayerController player2 = colisor.gameObject.transform.GetComponent<PlayerController>();
-			
 			Destroy(gameObject, 1f);
 		}
 	}

@@ -18,9 +18,8 @@ public class PancadaVoadora : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		Vector3 smoothedPosition = new Vector3();
 		// Keeps this object's own z, so only x and y follow the player.
-		smoothedPosition = new Vector3(player.position.x, player.position.y, transform.position.z);
-		transform.position = Vector3.Lerp(transform.position, smoothedPosition, Time.time);
+		Vector3 targetPosition = new Vector3(player.position.x, player.position.y, transform.position.z);
+		transform.position = Vector3.Lerp(transform.position, targetPosition, Time.time);
 	}
 }

@@ -26,8 +26,7 @@ public class RatoPraia : MonoBehaviour {
 	void OnCollisionEnter2D (Collision2D colisor){
 			
 			if(colisor.gameObject.tag == "Player"){
-				Vector3 positionPlayer = transform.position;
-				if(positionPlayer.y < colisor.transform.position.y - 1){
+				if(transform.position.y < colisor.transform.position.y - 1){
 					animator.SetBool("morreu",true);
 					speed = 0f;
 					collider2D.isTrigger = true;

@@ -28,9 +28,7 @@ public class Sapo : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		float distance;
-
-        distance = player.transform.position.x - transform.position.x;
+		float distance = player.transform.position.x - transform.position.x;
         
         //Sapo perto para atacar
         if((Mathf.Abs(distance) <= jumpDistance)){
@@ -112,8 +110,7 @@ public class Sapo : MonoBehaviour {
 		}
 
 		if(colisor.gameObject.tag == "Player"){
-			Vector3 positionPlayer = transform.position;
-			if(positionPlayer.y < colisor.transform.position.y - 1){				
+			if(transform.position.y < colisor.transform.position.y - 1){				
 				animator.SetBool("morreu",true);
 				speed = 0f;
 				collider2D.isTrigger = true;

@@ -82,12 +82,8 @@ public class SelectDreamLevel : MonoBehaviour {
 		PlayerPrefs.SetInt(puzzlesWorld,contPuzzle);
 		PlayerPrefs.Save();
 
-		int level1 = PlayerPrefs.GetInt("bonecasWorld1");
-		int level2 = PlayerPrefs.GetInt("bonecasWorld2");
-		int level3 = PlayerPrefs.GetInt("bonecasWorld3");
-		int level4 = PlayerPrefs.GetInt("bonecasWorld4");
-
-		int totalBoneca = level1 + level2 + level3 + level4;
+		int totalBoneca = PlayerPrefs.GetInt("bonecasWorld1") + PlayerPrefs.GetInt("bonecasWorld2")
+			+ PlayerPrefs.GetInt("bonecasWorld3") + PlayerPrefs.GetInt("bonecasWorld4");
 
 		if(PlayerPrefs.GetInt("Final") == 1){
 			PlayerPrefs.DeleteKey("Final");

@@ -28,11 +28,7 @@ public class Vela : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		float distance;
-		
-		Vector3 p = player.transform.position;
-		
-		distance = p.x - transform.position.x;
+		float distance = player.transform.position.x - transform.position.x;
 		
 		//verifica se a distancia do player é menor que a distancia de ataque
 		if(!atacou && Mathf.Abs(distance) <= attackDistance){
