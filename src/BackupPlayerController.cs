@@ -1147,8 +1147,7 @@ public class BackupPlayerController : MonoBehaviour {
 	}
 	
 	public int LoadScore() {
-		int cs = PlayerPrefs.GetInt("balas");
-		return cs;
+		return PlayerPrefs.GetInt("balas");
 	}
 	
 	public void SaveVidas(int vd) {
@@ -1157,8 +1156,7 @@ public class BackupPlayerController : MonoBehaviour {
 	}
 	
 	public int LoadVidas() {
-		int vd = PlayerPrefs.GetInt("vidas");
-		return vd;
+		return PlayerPrefs.GetInt("vidas");
 	}
 	
 	public void SaveTime(float ct) {
@@ -1167,8 +1165,7 @@ public class BackupPlayerController : MonoBehaviour {
 	}
 	
 	public float LoadTime() {
-		float ct = PlayerPrefs.GetFloat("time");
-		return ct;
+		return PlayerPrefs.GetFloat("time");
 	}
 	
 	public void SaveBoneca(int bn) {
@@ -1177,8 +1174,7 @@ public class BackupPlayerController : MonoBehaviour {
 	}
 	
 	public int LoadBoneca() {
-		int bn = PlayerPrefs.GetInt("bonecaTake");
-		return bn;
+		return PlayerPrefs.GetInt("bonecaTake");
 	}
 	
 	public void SavePuzzle(int pz) {
@@ -1187,8 +1183,7 @@ public class BackupPlayerController : MonoBehaviour {
 	}
 	
 	public int LoadPuzzle() {
-		int pz = PlayerPrefs.GetInt("puzzleTake");
-		return pz;
+		return PlayerPrefs.GetInt("puzzleTake");
 	}
 	
 	public void PauseControls(string a) {

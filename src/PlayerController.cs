@@ -1154,8 +1154,7 @@ public class PlayerController : MonoBehaviour {
 		PlayerPrefs.Save ();
 	}	
 	public int LoadScore (){
-		int valueRet = PlayerPrefs.GetInt("balas");
-		return valueRet;
+		return PlayerPrefs.GetInt("balas");
 	}
 
 	public void SaveVidas (int vd){
@@ -1163,8 +1162,7 @@ public class PlayerController : MonoBehaviour {
 		PlayerPrefs.Save ();
 	}	
 	public int LoadVidas (){
-		int valueRet = PlayerPrefs.GetInt("vidas");
-		return valueRet;
+		return PlayerPrefs.GetInt("vidas");
 	}
 
 	public void SaveTime (float ct){		
@@ -1172,8 +1170,7 @@ public class PlayerController : MonoBehaviour {
 		PlayerPrefs.Save ();
 	}	
 	public float LoadTime (){
-		float valueRet = PlayerPrefs.GetFloat("time");
-		return valueRet;
+		return PlayerPrefs.GetFloat("time");
 	}
 
 	//Segue sendo chamado até o jogador ter todas as vidas
@@ -1185,8 +1182,7 @@ public class PlayerController : MonoBehaviour {
 		PlayerPrefs.Save ();
 	}	
 	public int LoadBoneca (){
-		int valueRet = PlayerPrefs.GetInt("bonecaTake");
-		return valueRet;
+		return PlayerPrefs.GetInt("bonecaTake");
 	}
 	
 	public void SavePuzzle (int pz){
@@ -1194,8 +1190,7 @@ public class PlayerController : MonoBehaviour {
 		PlayerPrefs.Save ();
 	}
 	public int LoadPuzzle (){
-		int valueRet = PlayerPrefs.GetInt("puzzleTake");
-		return valueRet;
+		return PlayerPrefs.GetInt("puzzleTake");
 	}
 
 	//****************************************

@@ -1301,8 +1301,7 @@ public class WaterPlayerController : MonoBehaviour {
 
     public int LoadScore()
     {
-        int cs = PlayerPrefs.GetInt("balas");
-        return cs;
+        return PlayerPrefs.GetInt("balas");
     }
 
     public void SaveVidas(int vd)
@@ -1313,8 +1312,7 @@ public class WaterPlayerController : MonoBehaviour {
 
     public int LoadVidas()
     {
-        int vd = PlayerPrefs.GetInt("vidas");
-        return vd;
+        return PlayerPrefs.GetInt("vidas");
     }
 
     public void SaveTime(float ct)
@@ -1325,8 +1323,7 @@ public class WaterPlayerController : MonoBehaviour {
 
     public float LoadTime()
     {
-        float ct = PlayerPrefs.GetFloat("time");
-        return ct;
+        return PlayerPrefs.GetFloat("time");
     }
 
     public void SaveBoneca(int bn)
@@ -1337,8 +1334,7 @@ public class WaterPlayerController : MonoBehaviour {
 
     public int LoadBoneca()
     {
-        int bn = PlayerPrefs.GetInt("bonecaTake");
-        return bn;
+        return PlayerPrefs.GetInt("bonecaTake");
     }
 
     public void SavePuzzle(int pz)
@@ -1349,8 +1345,7 @@ public class WaterPlayerController : MonoBehaviour {
 
     public int LoadPuzzle()
     {
-        int pz = PlayerPrefs.GetInt("puzzleTake");
-        return pz;
+        return PlayerPrefs.GetInt("puzzleTake");
     }
 
     //Pause
