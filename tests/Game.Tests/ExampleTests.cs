@@ -3,7 +3,7 @@ using System.Linq;
 using Xunit;
 
 public class ExampleTests : EngineTest {
-	// J0: o exemplo joga a fase 1-1; andar sobre as balas conta as balas, e o pulo sobe
+	// o exemplo joga a fase 1-1; andar sobre as balas conta as balas, e o pulo sobe
 	[Fact]
 	public void ExampleWalksOverCandiesAndJumps () {
 		StringWriter output = new StringWriter();

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J25 a J28 e J30 a J32: os objetos da fase, cada um na sua cena pequena
+// os objetos da fase, cada um na sua cena pequena
 public class LevelObjectTests : EngineTest {
 	static T Set<T> (T script, string field, object value) {
 		typeof(T).GetField(field).SetValue(script, value);
@@ -13,7 +13,7 @@ public class LevelObjectTests : EngineTest {
 	static bool Dead (GameObject g) { return g.GetComponent<Animator>().GetBool("morreu"); }
 	static float Yaw (GameObject g) { return Mathf.Abs(g.transform.rotation.y) > 0.5f ? 180 : 0; }
 
-	// J25: atira no jogador ao alcance, espera attackInterval, volta a andar (o Caracol fica); morre pisado ou com um Ovo
+	// atira no jogador ao alcance, espera attackInterval, volta a andar (o Caracol fica); morre pisado ou com um Ovo
 	[Theory]
 	[InlineData(typeof(Cachorro), 2, true, true)]
 	[InlineData(typeof(CachorroPraia), 2, true, true)]
@@ -51,7 +51,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("Inimigo"));
 	}
 
-	// J25: o Sapo pula perto do jogador e ataca do chao quando ele esta mais perto
+	// o Sapo pula perto do jogador e ataca do chao quando ele esta mais perto
 	[Fact]
 	public void SapoHopsTowardsAndAttacksFromTheFloor () {
 		Floor();
@@ -78,7 +78,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.True(Dead(e));
 	}
 
-	// J26: voadores: Abelha sobe e desce e vira; Morcego vira a cada 5 s; Mosquito e Baiacu olham o jogador; Balanco2; Peixe
+	// voadores: Abelha sobe e desce e vira; Morcego vira a cada 5 s; Mosquito e Baiacu olham o jogador; Balanco2; Peixe
 	[Fact]
 	public void FlyersFollowTheirPatterns () {
 		GameObject player = new GameObject("Alvo");
@@ -127,7 +127,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Equal(29, peixe.transform.position.x, 1);
 	}
 
-	// J26: Abelha, Morcego e Mosquito morrem pisados ou com Ovo/Pancada; de lado, nao
+	// Abelha, Morcego e Mosquito morrem pisados ou com Ovo/Pancada; de lado, nao
 	[Theory]
 	[InlineData(typeof(Abelha))]
 	[InlineData(typeof(Morcego))]
@@ -157,7 +157,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.NotNull(GameObject.Find("Voador1"));
 	}
 
-	// J27: o Ovo voa e estoura no chao ou num inimigo; sem bater, some em 2 s
+	// o Ovo voa e estoura no chao ou num inimigo; sem bater, some em 2 s
 	[Fact]
 	public void OvoFliesAndBurstsOnFloorAndEnemies () {
 		Floor();
@@ -181,7 +181,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("Ovo2"));
 	}
 
-	// J27: Osso e Lingua andam e somem no tempo ou no jogador
+	// Osso e Lingua andam e somem no tempo ou no jogador
 	[Fact]
 	public void OssoAndLinguaVanishOnTimeOrOnThePlayer () {
 		Floor();
@@ -198,7 +198,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("Osso2"));
 	}
 
-	// J27: Gosma toma um dos pares de velocidade e estoura no jogador ou num KillHole; a do chefe tambem
+	// Gosma toma um dos pares de velocidade e estoura no jogador ou num KillHole; a do chefe tambem
 	[Fact]
 	public void GosmasTakeASpeedAndBurst () {
 		GameObject g = Box("Gosma", "Projectile", 0, 0, 0.5f, 0.5f, body: true, trigger: true);
@@ -222,7 +222,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("GosmaBoss"));
 	}
 
-	// J27: o PorcoEspinho pula uma vez e some no tempo
+	// o PorcoEspinho pula uma vez e some no tempo
 	[Fact]
 	public void PorcoEspinhoJumpsOnceAndVanishes () {
 		GameObject p = Box("Porco", "EnemySpike", 0, 0, body: true);
@@ -237,7 +237,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("Porco"));
 	}
 
-	// J28: a cada attackInterval um canhao ao acaso atira e uma bala sai de um ponto de disparo
+	// a cada attackInterval um canhao ao acaso atira e uma bala sai de um ponto de disparo
 	[Fact]
 	public void NavioFiresOneRandomCannon () {
 		Navio n = new GameObject("Navio").AddComponent<Navio>();
@@ -266,7 +266,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Equal(4, Count("Bala(Clone)"));
 	}
 
-	// J30: a Pancada quebra o tijolo em pedacos; os efeitos somem no tempo; Dash e PancadaVoadora seguem o jogador; LifeGain sobe
+	// a Pancada quebra o tijolo em pedacos; os efeitos somem no tempo; Dash e PancadaVoadora seguem o jogador; LifeGain sobe
 	[Fact]
 	public void BricksBreakAndEffectsFollowOrVanish () {
 		Tijolo t = Box("Tijolo", "Tijolo", 0, 0).AddComponent<Tijolo>();
@@ -303,7 +303,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("Vida"));
 	}
 
-	// J31: os itens balancam ou giram e, pegos pelo jogador, animam, tocam e somem
+	// os itens balancam ou giram e, pegos pelo jogador, animam, tocam e somem
 	[Theory]
 	[InlineData(typeof(Bala), "balaTaked")]
 	[InlineData(typeof(BalaNoite), "balaTaked")]
@@ -332,7 +332,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Null(GameObject.Find("Item"));
 	}
 
-	// J31: a Bala para de girar na pausa; ExitDoor e LetrasMenu balancam
+	// a Bala para de girar na pausa; ExitDoor e LetrasMenu balancam
 	[Fact]
 	public void BalaStopsWhilePausedAndSignsBob () {
 		GameObject bala = new GameObject("Bala");
@@ -356,7 +356,7 @@ public class LevelObjectTests : EngineTest {
 		Assert.Equal(-0.2f, GameObject.Find("Letras").transform.position.y, 1);
 	}
 
-	// J32: as cameras seguem o jogador entre as barreiras (a da agua 5 a frente); o fundo segue a camera; o parallax desliza
+	// as cameras seguem o jogador entre as barreiras (a da agua 5 a frente); o fundo segue a camera; o parallax desliza
 	[Fact]
 	public void CamerasAndBackgroundsFollow () {
 		GameObject player = new GameObject("Player") { tag = "Player" };

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J1 a J14: cada tela em uma cena pequena, com a camera principal na origem
+// cada tela em uma cena pequena, com a camera principal na origem
 public class MenuTests : EngineTest {
 	public MenuTests () { Cam(); }
 
@@ -23,7 +23,7 @@ public class MenuTests : EngineTest {
 		return Enumerable.Range(1, 4).SelectMany(w => Enumerable.Range(1, 8).Select(l => "level" + w + "-" + l)).ToArray();
 	}
 
-	// J1: depois de 5 s, Ads = 0 salvo no arquivo e a cena 1 pedida
+	// depois de 5 s, Ads = 0 salvo no arquivo e a cena 1 pedida
 	[Fact]
 	public void LogoSavesAdsAndLoadsSceneOneAfterFiveSeconds () {
 		PlayerPrefs.SetInt("Ads", 7);
@@ -36,7 +36,7 @@ public class MenuTests : EngineTest {
 		Assert.Contains("Ads=0", SavedPrefs(prefsPath));
 	}
 
-	// J2: Jump na primeira vez cria os 32 niveis e vai para a cena 2 depois de 0,5 s
+	// Jump na primeira vez cria os 32 niveis e vai para a cena 2 depois de 0,5 s
 	[Fact]
 	public void PlayButtonJumpOnFirstRunCreatesTheLevelFlags () {
 		PlayerPrefs.SetInt("checkPoint", 1);
@@ -54,7 +54,7 @@ public class MenuTests : EngineTest {
 		Assert.Contains("level4-8=0", SavedPrefs(prefsPath));
 	}
 
-	// J2: um toque no PlayButton comeca; os niveis ja salvos ficam; um toque fora nao faz nada
+	// um toque no PlayButton comeca; os niveis ja salvos ficam; um toque fora nao faz nada
 	[Fact]
 	public void PlayButtonTouchKeepsSavedLevels () {
 		PlayerPrefs.SetInt("level1-1", 4);
@@ -71,7 +71,7 @@ public class MenuTests : EngineTest {
 		Assert.False(PlayerPrefs.HasKey("level1-3"));
 	}
 
-	// J3: sair zera Ads, salva e fecha
+	// sair zera Ads, salva e fecha
 	[Fact]
 	public void QuitButtonSavesAdsAndQuits () {
 		PlayerPrefs.SetInt("Ads", 3);
@@ -82,7 +82,7 @@ public class MenuTests : EngineTest {
 		Assert.Contains("Ads=0", SavedPrefs(prefsPath));
 	}
 
-	// J4: apagar o progresso volta balas, vidas, tempo e niveis ao inicio e carrega a cena 0
+	// apagar o progresso volta balas, vidas, tempo e niveis ao inicio e carrega a cena 0
 	[Fact]
 	public void ConfigButtonResetsProgress () {
 		PlayerPrefs.SetInt("balas", 40);
@@ -101,7 +101,7 @@ public class MenuTests : EngineTest {
 		Assert.Contains("level2-5=0", SavedPrefs(prefsPath));
 	}
 
-	// J5: o botao leva a sua tela a 0,0 (1 e 2), 0,20 (3) ou 0,-20 (4)
+	// o botao leva a sua tela a 0,0 (1 e 2), 0,20 (3) ou 0,-20 (4)
 	[Theory]
 	[InlineData(1, 0)]
 	[InlineData(3, 20)]
@@ -119,7 +119,7 @@ public class MenuTests : EngineTest {
 		Assert.Equal(button == 5 ? 30 : 0, screen.transform.position.x);
 	}
 
-	// J6: o menu principal desenha o fundo e a caixa "Menu" a cada quadro
+	// o menu principal desenha o fundo e a caixa "Menu" a cada quadro
 	[Fact]
 	public void MenuPrincipalDrawsTheMenu () {
 		new GameObject("Menu").AddComponent<MenuPrincipal>().background = new Texture2D { name = "fundo" };
@@ -129,7 +129,7 @@ public class MenuTests : EngineTest {
 			"Box (x:0, y:0, width:120, height:120) Menu", "EndGroup" }, Engine.GuiCalls);
 	}
 
-	// J7: tela2 vem para a origem em 5 s, tela3 em mais 5
+	// tela2 vem para a origem em 5 s, tela3 em mais 5
 	[Fact]
 	public void GeradorTelasBringsScreensInTurn () {
 		GeradorTelas g = new GameObject("Gerador").AddComponent<GeradorTelas>();
@@ -155,7 +155,7 @@ public class MenuTests : EngineTest {
 		return s;
 	}
 
-	// J8: um toque abre o mundo liberado; o mundo trancado nao abre; DWSelect escolhe a cena ou fecha a tela
+	// um toque abre o mundo liberado; o mundo trancado nao abre; DWSelect escolhe a cena ou fecha a tela
 	[Fact]
 	public void WorldSelectOpensUnlockedWorldsAndDWSelectRoutes () {
 		PlayerPrefs.SetInt("level3-1", 1);
@@ -195,7 +195,7 @@ public class MenuTests : EngineTest {
 		}
 	}
 
-	// J8: o cadeado some quando o primeiro nivel do mundo esta liberado
+	// o cadeado some quando o primeiro nivel do mundo esta liberado
 	[Fact]
 	public void DreamChooseClearsTheLockOnceUnlocked () {
 		PlayerPrefs.SetInt("level2-1", 1);
@@ -210,7 +210,7 @@ public class MenuTests : EngineTest {
 		Assert.Equal(1, worlds[1].cadeado.GetComponent<SpriteRenderer>().color.a);
 	}
 
-	// J9: as setas deslizam os mundos por `time` segundos, para um lado ou para o outro
+	// as setas deslizam os mundos por `time` segundos, para um lado ou para o outro
 	[Fact]
 	public void ArrowsSlideTheWorlds () {
 		SelectDreamWorld s = Worlds();
@@ -236,7 +236,7 @@ public class MenuTests : EngineTest {
 		return h;
 	}
 
-	// J10: portas pelo estado salvo, contagem de bonecas e puzzles, e o Final para 51 ou 49
+	// portas pelo estado salvo, contagem de bonecas e puzzles, e o Final para 51 ou 49
 	[Theory]
 	[InlineData(false, 0)]
 	[InlineData(true, 51)]
@@ -261,7 +261,7 @@ public class MenuTests : EngineTest {
 		Assert.Equal(scene, Engine.SceneRequests.Last());
 	}
 
-	// J10: porta liberada aproxima a camera e carrega a cena 4; trancada nao faz nada; 0 e 1 voltam
+	// porta liberada aproxima a camera e carrega a cena 4; trancada nao faz nada; 0 e 1 voltam
 	[Fact]
 	public void DoorClicksZoomIntoUnlockedLevels () {
 		PlayerPrefs.SetInt("level1-2", 1);
@@ -291,7 +291,7 @@ public class MenuTests : EngineTest {
 		Assert.Equal(2, Engine.SceneRequests.Last());
 	}
 
-	// J11: depois de 6 s, a cena do nivel atual; o bonus do mundo so com os oito niveis em 3 ou mais
+	// depois de 6 s, a cena do nivel atual; o bonus do mundo so com os oito niveis em 3 ou mais
 	[Theory]
 	[InlineData(12, 3, 6)]
 	[InlineData(21, 3, 46)]
@@ -307,7 +307,7 @@ public class MenuTests : EngineTest {
 		Assert.Equal(scene < 0 ? new int[0] : new[] { scene }, Engine.SceneRequests);
 	}
 
-	// J12: a tela do puzzle vai para a fase ou para o hub do mundo
+	// a tela do puzzle vai para a fase ou para o hub do mundo
 	[Theory]
 	[InlineData(1, false, 11, false, 5)]
 	[InlineData(1, true, 11, true, 3)]
@@ -326,7 +326,7 @@ public class MenuTests : EngineTest {
 		Assert.Equal(new[] { scene }, Engine.SceneRequests);
 	}
 
-	// J13: ScreenFade segue a camera e some; ScreenFadeIn aparece
+	// ScreenFade segue a camera e some; ScreenFadeIn aparece
 	[Fact]
 	public void FadesFollowTheCameraAndFade () {
 		GameObject fade = new GameObject("Fade");
@@ -345,7 +345,7 @@ public class MenuTests : EngineTest {
 		Assert.NotNull(GameObject.Find("FadeIn"));
 	}
 
-	// J13: ScreenFadeCustom some depois de tempo2 ou, se for a ultima, leva ao bonus, ao final ou aos creditos
+	// ScreenFadeCustom some depois de tempo2 ou, se for a ultima, leva ao bonus, ao final ou aos creditos
 	[Theory]
 	[InlineData("", 4, -1)]
 	[InlineData("inicio", 4, 45)]
@@ -370,7 +370,7 @@ public class MenuTests : EngineTest {
 		if (scene < 0) Assert.Null(GameObject.Find("Fade"));
 	}
 
-	// J14: o intersticial do contador de visitas e mostrado uma vez; o banner fica embaixo no centro
+	// o intersticial do contador de visitas e mostrado uma vez; o banner fica embaixo no centro
 	[Fact]
 	public void AdsPrepareLoadAndShowOnce () {
 		PlayerPrefs.SetInt("Ads", 4);

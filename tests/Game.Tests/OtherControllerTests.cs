@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 public class OtherControllerTests : EngineTest {
-	// J22: o jogador da agua corre sozinho, pula uma vez a cada 0,5 s, pega balas, se machuca, morre e vence
+	// o jogador da agua corre sozinho, pula uma vez a cada 0,5 s, pega balas, se machuca, morre e vence
 	[Fact]
 	public void WaterPlayerRunsJumpsCollectsHurtsDiesAndWins () {
 		WaterPlayerController w = Level<WaterPlayerController>();
@@ -49,7 +49,7 @@ public class OtherControllerTests : EngineTest {
 		Assert.Single(w.audio.played, s => s == "alarm");
 	}
 
-	// J23: o controlador antigo anda, pega uma bala e vence; o tempo esgotado salvo volta a 300
+	// o controlador antigo anda, pega uma bala e vence; o tempo esgotado salvo volta a 300
 	[Fact]
 	public void BackupPlayerMovesCollectsAndWins () {
 		PlayerPrefs.SetFloat("time", -0.5f);

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 public class WalkerTests : EngineTest {
-	// J24: a Joaninha anda sobre o chao, vira na parede e no fim do chao, morre com um Ovo
+	// a Joaninha anda sobre o chao, vira na parede e no fim do chao, morre com um Ovo
 	[Fact]
 	public void JoaninhaWalksTurnsAtWallAndFloorEndAndDiesOnOvo () {
 		Box("Chao", "Floor", 0, -0.5f, 10, 1);
@@ -27,7 +27,7 @@ public class WalkerTests : EngineTest {
 		Assert.Null(GameObject.Find("Joaninha"));
 	}
 
-	// J24: o Rato morre quando o jogador cai por cima e so vira quando e tocado de lado
+	// o Rato morre quando o jogador cai por cima e so vira quando e tocado de lado
 	[Fact]
 	public void RatoDiesOnStompAndTurnsOnSideHit () {
 		Box("Chao", "Floor", 0, -0.5f, 20, 1);
@@ -49,7 +49,7 @@ public class WalkerTests : EngineTest {
 }
 
 public class PlatformTests : EngineTest {
-	// J29: o Cogumelo lanca para cima o corpo que cai nele
+	// o Cogumelo lanca para cima o corpo que cai nele
 	[Fact]
 	public void CogumeloBouncesABodyThatLandsOnIt () {
 		GameObject c = Box("Cogumelo", "Cogumelo", 0, 0);
@@ -61,7 +61,7 @@ public class PlatformTests : EngineTest {
 		Assert.True(b.transform.position.y > 2);
 	}
 
-	// J29: GenericMotion carrega o Player enquanto ele esta em cima e o solta quando ele sai
+	// GenericMotion carrega o Player enquanto ele esta em cima e o solta quando ele sai
 	[Fact]
 	public void GenericMotionCarriesThePlayerUntilItLeaves () {
 		GameObject p = Box("Plataforma", "Floor", 0, 0, 4, 1);
@@ -78,7 +78,7 @@ public class PlatformTests : EngineTest {
 		Assert.Null(player.transform.parent);
 	}
 
-	// J29: FallPlatformer so cai depois que o Player pisa nele
+	// FallPlatformer so cai depois que o Player pisa nele
 	[Fact]
 	public void FallPlatformerFallsOnlyAfterThePlayerStepsOn () {
 		GameObject p = Box("Plataforma", "Floor", 0, 0, 4, 1);
@@ -97,7 +97,7 @@ public class PlatformTests : EngineTest {
 		Assert.Null(GameObject.Find("Plataforma"));
 	}
 
-	// J29: StarPlatform para de girar com OnPauseGame 1 e volta com 2
+	// StarPlatform para de girar com OnPauseGame 1 e volta com 2
 	[Fact]
 	public void StarPlatformStopsWhilePaused () {
 		GameObject s = new GameObject("Estrela");
@@ -112,7 +112,7 @@ public class PlatformTests : EngineTest {
 		Assert.NotEqual(a, s.transform.rotation);
 	}
 
-	// J29: o Balanco gira 60 graus em 2 s e volta; com quadros de 1/120 s, o mesmo arco
+	// o Balanco gira 60 graus em 2 s e volta; com quadros de 1/120 s, o mesmo arco
 	[Fact]
 	public void BalancoSwingsTheSameArcAtAnyFrameRate () {
 		GameObject b = new GameObject("Balanco");
@@ -124,7 +124,7 @@ public class PlatformTests : EngineTest {
 		Assert.Equal(0, b.transform.rotation.z, 1);
 	}
 
-	// J29: RespawnObject cria o seu objeto a cada respawnTime
+	// RespawnObject cria o seu objeto a cada respawnTime
 	[Fact]
 	public void RespawnObjectSpawnsEachRespawnTime () {
 		GameObject r = new GameObject("Gerador");

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J15 a J21: o PlayerController na fase 1-1 do exemplo
+// o PlayerController na fase 1-1 do exemplo
 public class PlayerTests : EngineTest {
 	GameObject player;
 	PlayerController pc;
@@ -19,7 +19,7 @@ public class PlayerTests : EngineTest {
 	}
 	GameObject Pickup (string tag) { return LevelScene.Box(tag, tag, player.transform.position.x, 1, 1, 1, true); }
 
-	// J15: sem nada salvo, vidas 3, tempo 300 e o ponto de inicio
+	// sem nada salvo, vidas 3, tempo 300 e o ponto de inicio
 	[Fact]
 	public void StartWithNothingSavedUsesDefaultsAndTheBeginPoint () {
 		player = Level();
@@ -33,7 +33,7 @@ public class PlayerTests : EngineTest {
 		Assert.Contains("vidas=3", SavedPrefs(prefsPath));
 	}
 
-	// J15: valores salvos no HUD; checkpoint 1 leva ao checkpoint; tempo esgotado volta a 300
+	// valores salvos no HUD; checkpoint 1 leva ao checkpoint; tempo esgotado volta a 300
 	[Fact]
 	public void StartReadsSavedScoreLivesTimeAndCheckpoint () {
 		PlayerPrefs.SetInt("balas", 12);
@@ -53,7 +53,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(0, player.transform.position.x, 2);
 	}
 
-	// J15: icones e itens da boneca e do puzzle pelo estado salvo da fase
+	// icones e itens da boneca e do puzzle pelo estado salvo da fase
 	[Theory]
 	[InlineData(1, false, "boneca vazia", "puzzle vazio", 1, 1)]
 	[InlineData(1, true, "boneca", "puzzle vazio", 0, 1)]
@@ -70,7 +70,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(puzzles, Count("Puzzle(Clone)"));
 	}
 
-	// J16: anda pelas teclas e pelos botoes de toque; pula so do chao
+	// anda pelas teclas e pelos botoes de toque; pula so do chao
 	[Fact]
 	public void RunsByKeysAndTouchAndJumpsOnlyFromTheFloor () {
 		Start();
@@ -104,7 +104,7 @@ public class PlayerTests : EngineTest {
 		Assert.True(player.rigidbody2D.velocity.y < vy);
 	}
 
-	// J16: subindo, o jogador atravessa a plataforma e cai em cima dela
+	// subindo, o jogador atravessa a plataforma e cai em cima dela
 	[Fact]
 	public void RisingPassesThroughPlatforms () {
 		Start();
@@ -114,7 +114,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(3.5f, player.transform.position.y, 1);
 	}
 
-	// J16 e J23: no ar, sair de algo que nao e chao nao devolve o pulo
+	// no ar, sair de algo que nao e chao nao devolve o pulo
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
@@ -132,7 +132,7 @@ public class PlayerTests : EngineTest {
 		Assert.True(player.rigidbody2D.velocity.y < vy);
 	}
 
-	// J17: a galinha solta um ovo; o primeiro pulo sobe tanto quanto os seguintes
+	// a galinha solta um ovo; o primeiro pulo sobe tanto quanto os seguintes
 	[Fact]
 	public void GalinhaSkinThrowsAnEggAndJumpsAlike () {
 		Start();
@@ -156,7 +156,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(tops[0], tops[1], 1);
 	}
 
-	// J17: o gato corre mais, da o dash e pula duas vezes
+	// o gato corre mais, da o dash e pula duas vezes
 	[Fact]
 	public void GatoSkinDashesAndDoubleJumps () {
 		Start();
@@ -178,7 +178,7 @@ public class PlayerTests : EngineTest {
 		Assert.True(player.GetComponent<Animator>().GetBool("GatoDash"));
 	}
 
-	// J17: o urso soca no chao e da a voadora no ar
+	// o urso soca no chao e da a voadora no ar
 	[Fact]
 	public void UrsoSkinPunchesOnTheFloorAndKicksInTheAir () {
 		Start();
@@ -196,7 +196,7 @@ public class PlayerTests : EngineTest {
 		Assert.True(player.GetComponent<Animator>().GetBool("UrsoVoadora"));
 	}
 
-	// J18: 100 balas dao uma vida; estrela da uma vida; saude ate 3; puzzle e boneca salvos
+	// 100 balas dao uma vida; estrela da uma vida; saude ate 3; puzzle e boneca salvos
 	[Fact]
 	public void CollectsCandiesStarHealthPuzzleAndDoll () {
 		PlayerPrefs.SetInt("balas", 99);
@@ -230,7 +230,7 @@ public class PlayerTests : EngineTest {
 		Assert.Contains("bonecaTake=1", SavedPrefs(prefsPath));
 	}
 
-	// J19: o inimigo de lado tira um coracao e a forma; por cima, o jogador quica
+	// o inimigo de lado tira um coracao e a forma; por cima, o jogador quica
 	[Fact]
 	public void EnemyHurtsFromTheSideAndBouncesFromAbove () {
 		Start();
@@ -252,7 +252,7 @@ public class PlayerTests : EngineTest {
 		Assert.True(player.rigidbody2D.velocity.y > 0);
 	}
 
-	// J19: cair no buraco mata, e a fase volta no checkpoint com o tempo salvo
+	// cair no buraco mata, e a fase volta no checkpoint com o tempo salvo
 	[Fact]
 	public void KillholeReloadsAtTheCheckpointKeepingTime () {
 		Start();
@@ -272,7 +272,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal("  x02", Hud("life"));
 	}
 
-	// J19: sem vidas, fim de jogo (cena 52) e vidas de volta a 3
+	// sem vidas, fim de jogo (cena 52) e vidas de volta a 3
 	[Fact]
 	public void LastLifeLostIsGameOver () {
 		PlayerPrefs.SetInt("vidas", 1);
@@ -283,7 +283,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(3, PlayerPrefs.GetInt("vidas"));
 	}
 
-	// J19: o relogio fica vermelho abaixo de 20 s, toca o alarme e mata no zero
+	// o relogio fica vermelho abaixo de 20 s, toca o alarme e mata no zero
 	[Fact]
 	public void ClockTurnsRedSoundsTheAlarmAndKillsAtZero () {
 		PlayerPrefs.SetInt("checkPoint", 0);
@@ -300,7 +300,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal("  x02", Hud("life"));
 	}
 
-	// J20: a saida no chao: tela de vitoria, estado salvo, proxima fase liberada, depois o hub
+	// a saida no chao: tela de vitoria, estado salvo, proxima fase liberada, depois o hub
 	[Theory]
 	[InlineData(false, "WinScreen1(Clone)", 1, 3)]
 	[InlineData(true, "WinScreen3(Clone)", 3, 53)]
@@ -323,7 +323,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(new[] { scene }, Engine.SceneRequests);
 	}
 
-	// J20: a proxima fase 5-1 marca o Final
+	// a proxima fase 5-1 marca o Final
 	[Fact]
 	public void WinningBeforeLevelFiveOneSetsFinal () {
 		player = Level();
@@ -335,7 +335,7 @@ public class PlayerTests : EngineTest {
 		Assert.Equal(1, PlayerPrefs.GetInt("Final"));
 	}
 
-	// J21: o botao de pausa para o tempo e os objetos; Continue volta; "q" sai para a cena 2
+	// o botao de pausa para o tempo e os objetos; Continue volta; "q" sai para a cena 2
 	[Fact]
 	public void PauseStopsTimeAndContinueResumes () {
 		PlayerPrefs.SetInt("checkPoint", 1);
