@@ -211,7 +211,7 @@ public class LevelObjectTests : EngineTest {
 		Target(30).rigidbody2D.gravityScale = 0;
 		GameObject.Find("Player").transform.position = new Vector3(30, 10, 0);
 		Engine.Run(2 * Engine.FrameTime);
-		Assert.Contains(new[] { 400, 200, 600 }, a => Mathf.Abs(a / 60f - 2 * 9.81f / 60 - g.rigidbody2D.velocity.y) < 0.01f);
+		Assert.Contains(new[] { 400, 200, 600 }, a => Mathf.Abs(a * Engine.FrameTime - 2 * 9.81f * Engine.FrameTime - g.rigidbody2D.velocity.y) < 0.01f);
 		Engine.Run(1 - Engine.FrameTime);
 		float speed = g.transform.position.x / (1 + Engine.FrameTime);
 		Assert.Contains(new[] { 2, 7, 4 }, v => Mathf.Abs(v - speed) < 0.1f);
@@ -230,7 +230,7 @@ public class LevelObjectTests : EngineTest {
 		s.jumpPower = 600;
 		s.timeToKillObject = 1;
 		Engine.Frame();
-		Assert.Equal(10 - 9.81f / 60, p.rigidbody2D.velocity.y, 2);
+		Assert.Equal(10 - 9.81f * Engine.FrameTime, p.rigidbody2D.velocity.y, 2);
 		Engine.Run(0.9f);
 		Assert.NotNull(GameObject.Find("Porco"));
 		Engine.Run(0.1f);

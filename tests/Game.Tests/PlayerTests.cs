@@ -95,7 +95,7 @@ public class PlayerTests : EngineTest {
 
 		Engine.Touch(TouchPhase.Began, Screen("buttonA"));
 		Engine.Run(3 * Engine.FrameTime);
-		Assert.Equal(900f / 60 - 9.81f * 4 / 60, player.rigidbody2D.velocity.y, 2);
+		Assert.Equal(900f * Engine.FrameTime - 9.81f * 4 * Engine.FrameTime, player.rigidbody2D.velocity.y, 2);
 		Assert.Contains("jump", player.audio.played);
 		Engine.Run(0.2f);
 		float vy = player.rigidbody2D.velocity.y;
